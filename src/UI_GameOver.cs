@@ -1,0 +1,176 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using System.Collections;
+
+public class UI_GameOver : MonoBehaviour {
+
+    public Text txtGameOver;
+    public Image star0_Best;
+    public Image star1_Best;
+    public Image star2_Best;
+    public Image star0_Score;
+    public Image star1_Score;
+    public Image star2_Score;
+
+    public Text txtCoin;
+    public Text txtCoin_Total;
+
+    public GameObject btnRevive;
+    public GameObject btnConfirm;
+
+    /// <summary>
+    /// The panel fills itself each time it is shown, so it reflects IsWin, stars and coins as they
+    /// are at that moment.
+    /// </summary>
+    private void OnEnable()
+    {
+        MonoSingleton<GameManager>.Instance.ui_Tips.CloseAllTips();
+
+        if (MonoSingleton<GameManager>.Instance.IsWin)
+        {
+            // Revive is offered only after a loss; a win shows Confirm instead.
+            btnRevive.SetActive(false);
+            btnConfirm.SetActive(true);
+
+            txtGameOver.text = "恭喜您！闯关成功！！";
+
+            this.UpdateStars();
+        }
+
+        else
+        {
+            btnRevive.SetActive(true);
+            btnConfirm.SetActive(false);
+
+            txtGameOver.text = "很遗憾，闯关失败……";
+
+            this.UpdateStars();
+
+            MonoSingleton<AudioManager>.Instance.PlayUIAudio("lose");
+        }
+
+        // Shows coins earned this run against the saved total under "Coin".
+        txtCoin.text = "+ " + MonoSingleton<GameManager>.Instance.Coin.ToString();
+        txtCoin_Total.text = PlayerPrefs.GetInt("Coin", 0).ToString();
+    }
+
+    public void OnBtnConfirm()
+    {
+        // The game and player are reset before the fade, while the screen is still visible.
+        MonoSingleton<GameManager>.Instance.ResetGame();
+        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer();
+
+        StartCoroutine(IEBackToMap());
+        
+        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+    }
+
+    /// <summary>
+    /// Fades out over 0.8 s, swaps to the map while hidden, then fades back in.
+    /// </summary>
+    IEnumerator IEBackToMap()
+    {
+        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        yield return new WaitForSeconds(0.8f);
+
+        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.Map, true);
+
+        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        yield return new WaitForSeconds(0.8f);
+    }
+
+    public void OnBtnRevive()
+    {
+        // Revive opens the Revive panel only after a loss.
+        if(!MonoSingleton<GameManager>.Instance.IsWin)
+        {
+            MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.Revive, false);
+        }
+
+        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+
+    }
+
+    public void OnBtnReplay()
+    {
+        MonoSingleton<GameManager>.Instance.ResetGame();
+        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer();
+
+        // Drops the first five characters of the saved level name to get the id passed to
+        // PlayGame, so the saved name must be at least five characters long or Remove throws.
+        StartCoroutine(IESelectLevel(PlayerPrefs.GetString("currentLevel").Remove(0, 5)));
+
+        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+    }
+
+    IEnumerator IESelectLevel(string level)
+    {
+        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        yield return new WaitForSeconds(0.8f);
+
+        MonoSingleton<GameManager>.Instance.PlayGame(level);
+        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.InGame, true);
+
+        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        yield return new WaitForSeconds(0.8f);
+    }
+
+    /// <summary>
+    /// Shows as many icons as the star count; values outside 0 to 3 leave the icons as they were.
+    /// </summary>
+    public void UpdateStars()
+    {
+        
+        if(MonoSingleton<GameManager>.Instance.Stars_Score == 1)
+        {
+            star0_Score.gameObject.SetActive(true);
+            star1_Score.gameObject.SetActive(false);
+            star2_Score.gameObject.SetActive(false);
+        }
+        else if (MonoSingleton<GameManager>.Instance.Stars_Score == 2)
+        {
+            star0_Score.gameObject.SetActive(true);
+            star1_Score.gameObject.SetActive(true);
+            star2_Score.gameObject.SetActive(false);
+        }
+        else if (MonoSingleton<GameManager>.Instance.Stars_Score == 3)
+        {
+            star0_Score.gameObject.SetActive(true);
+            star1_Score.gameObject.SetActive(true);
+            star2_Score.gameObject.SetActive(true);
+        }
+        else if(MonoSingleton<GameManager>.Instance.Stars_Score == 0)
+        {
+            star0_Score.gameObject.SetActive(false);
+            star1_Score.gameObject.SetActive(false);
+            star2_Score.gameObject.SetActive(false);
+        }
+
+        if (MonoSingleton<GameManager>.Instance.Stars_Best == 1)
+        {
+            star0_Best.gameObject.SetActive(true);
+            star1_Best.gameObject.SetActive(false);
+            star2_Best.gameObject.SetActive(false);
+        }
+        else if (MonoSingleton<GameManager>.Instance.Stars_Best == 2)
+        {
+            star0_Best.gameObject.SetActive(true);
+            star1_Best.gameObject.SetActive(true);
+            star2_Best.gameObject.SetActive(false);
+        }
+        else if (MonoSingleton<GameManager>.Instance.Stars_Best == 3)
+        {
+            star0_Best.gameObject.SetActive(true);
+            star1_Best.gameObject.SetActive(true);
+            star2_Best.gameObject.SetActive(true);
+        }
+        else if (MonoSingleton<GameManager>.Instance.Stars_Best == 0)
+        {
+            star0_Best.gameObject.SetActive(false);
+            star1_Best.gameObject.SetActive(false);
+            star2_Best.gameObject.SetActive(false);
+        }
+
+    }
+}

@@ -1,0 +1,64 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+using System.Collections;
+
+/// <summary>
+/// Game-over panel for endless mode, showing the best score, this run's score and coins.
+/// </summary>
+public class UI_GameOverEndless : MonoBehaviour {
+
+    public Text txtBest;
+    public Text txtScore;
+    public Text txtCoin;
+    public Text txtCoin_Total;
+
+    private void OnEnable()
+    {
+        MonoSingleton<GameManager>.Instance.ui_Tips.CloseAllTips();
+
+        txtBest.text = PlayerPrefs.GetInt("BestScore", 0).ToString();
+        txtScore.text = MonoSingleton<GameManager>.Instance.Score.ToString();
+        txtCoin.text = "+ " + MonoSingleton<GameManager>.Instance.Coin.ToString();
+        txtCoin_Total.text = PlayerPrefs.GetInt("Coin", 0).ToString();
+    }
+
+    public void OnBtnReplay()
+    {
+        MonoSingleton<GameManager>.Instance.ResetGame_Endless();
+        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer_Endless();
+
+        StartCoroutine(IEReplay());
+
+        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+    }
+
+    IEnumerator IEReplay()
+    {
+        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        yield return new WaitForSeconds(0.8f);
+
+        MonoSingleton<GameManager>.Instance.PlayGame_Endless();
+        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.InGame, true);
+
+        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        yield return new WaitForSeconds(0.8f);
+    }
+
+    public void OnBtnRevive()
+    {
+        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.Revive, false);
+        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+    }
+
+    /// <summary>
+    /// Saves the endless data before LoadScene(0), because the scene change ends this run.
+    /// </summary>
+    public void OnBtnBack()
+    {
+        MonoSingleton<GameManager>.Instance.SaveData_Endless();
+        SceneManager.LoadScene(0);
+
+        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+    }
+}

@@ -1,0 +1,203 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class UI_Revive : MonoBehaviour {
+    public Text txtReviveCosts;
+    public Text txtReviveUp;
+    public Text txtReviveDown;
+
+    bool fading;
+    bool isTipping;
+
+    /*复活次数的up与down对应的值*/
+    int reviveCosts = 999999999;
+    /*渐变速度*/
+    float fadingSpeed = 0.3f;
+    float startFadingTimep;
+    string tipContent = string.Empty;
+
+    public Text txtReviveTips;
+
+    private Color originalColor;
+    private Color transparentColor;
+
+    // Use this for initialization
+    void Start ()
+    {
+        // The text starts fully transparent. Its alpha is restored only while a tip is showing.
+        originalColor = txtReviveTips.color;
+        transparentColor = originalColor;
+        transparentColor.a = 0.0f;
+        txtReviveTips.color = transparentColor;
+    }
+	
+	// Update is called once per frame
+	void Update () {
+	// Setting this flag hands the tip to the next frame, which resets the fade start even if a
+	// fade is already running.
+	if(isTipping)
+        {
+            txtReviveTips.gameObject.SetActive(true);
+            txtReviveTips.text = tipContent;
+            txtReviveTips.color = originalColor;
+            startFadingTimep = Time.time;
+            fading = true;
+            isTipping = false;
+        }
+        if (fading)
+        {
+            /*执行渐变*/
+            txtReviveTips.color = Color.Lerp(originalColor, transparentColor, (Time.time - startFadingTimep) * fadingSpeed);
+            /*渐变完成至0*/
+            if (txtReviveTips.color.a < 0.00784313725490196f)
+            {
+                txtReviveTips.color = transparentColor;
+                startFadingTimep = 0;
+                fading = false;
+                txtReviveTips.gameObject.SetActive(false);
+            }
+        }
+    }
+
+    void OnEnable()
+    {
+        // Only modes 0 and 1 are handled. Any other mode leaves the texts as they were.
+        if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+        {
+            if (MonoSingleton<GameManager>.Instance.ReviveTimes < 3)
+            {
+                txtReviveUp.gameObject.SetActive(true);
+                txtReviveDown.gameObject.SetActive(true);
+
+                switch (MonoSingleton<GameManager>.Instance.ReviveTimes)
+                {
+                    case 0: reviveCosts = 10; break;
+                    case 1: reviveCosts = 20; break;
+                    case 2: reviveCosts = 50; break;
+                    default: break;
+                }
+                // The price grows with each revive: 10, 20, then 50 coins. It stays set on the
+                // component between enables, and OnBtnConfirm charges this same value.
+                txtReviveCosts.text = reviveCosts + " 金币";
+            }
+            else
+            {
+                txtReviveUp.gameObject.SetActive(false);
+                txtReviveDown.gameObject.SetActive(false);
+                txtReviveCosts.text = "很抱歉，您最多只可复活3次。";
+            }
+        }
+        else if(MonoSingleton<GameManager>.Instance.GameMode == 1)
+        {
+            /*复活次数没超过且总时间没超过*/
+            if (MonoSingleton<GameManager>.Instance.ReviveTimes < 3)
+            {
+                // Level mode also needs time left, and OnBtnConfirm repeats the same condition.
+                if (MonoSingleton<GameManager>.Instance.TimeLeft > 0)
+                {
+                    txtReviveUp.gameObject.SetActive(true);
+                    txtReviveDown.gameObject.SetActive(true);
+                   
+                    switch (MonoSingleton<GameManager>.Instance.ReviveTimes)
+                    {
+                        case 0: reviveCosts = 10; break;
+                        case 1: reviveCosts = 20; break;
+                        case 2: reviveCosts = 50; break;
+                        default: break;
+                    }
+                    txtReviveCosts.text = reviveCosts + " 金币";
+                }
+                else
+                {
+                    txtReviveUp.gameObject.SetActive(false);
+                    txtReviveDown.gameObject.SetActive(false);
+                    txtReviveCosts.text = "您的剩余闯关时间为0，不可复活。";
+                }
+            }
+            else
+            {
+                txtReviveUp.gameObject.SetActive(false);
+                txtReviveDown.gameObject.SetActive(false);
+                txtReviveCosts.text = "很抱歉，您最多只可复活3次。";
+            }
+        }     
+    }
+
+    /// <summary>
+    /// 确定复活。
+    /// </summary>
+    public void OnBtnConfirm()
+    {
+        // The checks are repeated here so that pressing confirm on a screen showing no offer only
+        // closes it.
+        if ((MonoSingleton<GameManager>.Instance.GameMode == 1 && MonoSingleton<GameManager>.Instance.ReviveTimes < 3 && MonoSingleton<GameManager>.Instance.TimeLeft > 0) ||
+            (MonoSingleton<GameManager>.Instance.GameMode == 0 && MonoSingleton<GameManager>.Instance.ReviveTimes < 3))
+        {
+            /*金币大于等于付费，复活*/
+            if (reviveCosts <= PlayerPrefs.GetInt("Coin", 0))
+            {
+                // The saved coin balance is charged, not the coins from this run. Because of the
+                // check above it cannot go negative.
+                PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin", 0) - reviveCosts);
+
+                /*本局称称得到的金币数清零重新计算*/
+                MonoSingleton<GameManager>.Instance.Coin = 0;
+
+                // The tip fade is reset before closing, so a half-faded message does not show the
+                // next time the screen opens.
+                txtReviveTips.color = transparentColor;
+                startFadingTimep = 0;
+                fading = false;
+                txtReviveTips.gameObject.SetActive(false);
+                /*返回并删除当前UI界面*/
+                MonoSingleton<UIManager>.Instance.Back();
+                MonoSingleton<AudioManager>.Instance.PlayAudio_Item("coins_pay");
+                /*进行复活*/
+                if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+                {
+                    MonoSingleton<GameManager>.Instance.Revive_Endless();
+                }
+                else if (MonoSingleton<GameManager>.Instance.GameMode == 1)
+                {
+                    MonoSingleton<GameManager>.Instance.Revive();
+                }
+                
+                MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().RevivePlayer();
+
+                // Lava is moved to a fixed spot and reset only when it is active, so the revived
+                // player is not caught right away.
+                if(MonoSingleton<GameManager>.Instance.lavaMove.GetComponent<LavaMove>().ActivateLava)
+                {
+                    MonoSingleton<GameManager>.Instance.lavaMove.transform.position = new Vector3(0, -45, 0);
+                    MonoSingleton<GameManager>.Instance.ResetLava_Revive();
+                }
+            }
+            /*余额不足*/
+            else
+            {
+                tipContent = "很抱歉，您的余额不足...";
+                // The message is shown on the next Update, which also restarts the fade.
+                isTipping = true;
+                MonoSingleton<AudioManager>.Instance.PlayUIAudio("ui_fail");
+            }
+        }
+        else
+        {
+            OnBtnCancel();
+        }
+    }
+
+    /// <summary>
+    /// 取消复活。
+    /// </summary>
+    public void OnBtnCancel()
+    {
+        txtReviveTips.color = transparentColor;
+        startFadingTimep = 0;
+        fading = false;
+        txtReviveTips.gameObject.SetActive(false);
+        //返回并删除当前UI界面
+        MonoSingleton<UIManager>.Instance.Back();
+        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+    }
+}
