@@ -1,11 +1,8 @@
 using DG.Tweening;
-using LegendofSisyphus;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
 using System;
-using SimpleJSON;
 using LitJson;
 
 
@@ -29,75 +26,75 @@ public class LoadLevels
     /// <summary>
     /// MinHeight_N and MaxHeight_N together give the height range for tile kind N.
     /// </summary>
-    public double MinHeight_1;  //最小高度
-    public double MaxHeight_1;  //最大高度
-    public double Weight_1;     //重量
-    public double Distance_1;   //距离
-    public double Speed_1;      //速度
+    public float MinHeight_1;  //最小高度
+    public float MaxHeight_1;  //最大高度
+    public float Weight_1;     //重量
+    public float Distance_1;   //距离
+    public float Speed_1;      //速度
     
     public string TileDescription_2;
     public int TileType_2;  //每个tile类型
-    public double MinHeight_2;  //最小高度
-    public double MaxHeight_2;  //最大高度
-    public double Weight_2;     //重量
-    public double Distance_2;   //距离
-    public double Speed_2;      //速度
+    public float MinHeight_2;  //最小高度
+    public float MaxHeight_2;  //最大高度
+    public float Weight_2;     //重量
+    public float Distance_2;   //距离
+    public float Speed_2;      //速度
 
     public string TileDescription_3;
     public int TileType_3;  //每个tile类型
-    public double MinHeight_3;  //最小高度
-    public double MaxHeight_3;  //最大高度
-    public double Weight_3;     //重量
-    public double Distance_3;   //距离
-    public double Speed_3;      //速度
+    public float MinHeight_3;  //最小高度
+    public float MaxHeight_3;  //最大高度
+    public float Weight_3;     //重量
+    public float Distance_3;   //距离
+    public float Speed_3;      //速度
 
     public string TileDescription_4;
     public int TileType_4;  //每个tile类型
-    public double MinHeight_4;  //最小高度
-    public double MaxHeight_4;  //最大高度
-    public double Weight_4;     //重量
-    public double Distance_4;   //距离
-    public double Speed_4;      //速度
+    public float MinHeight_4;  //最小高度
+    public float MaxHeight_4;  //最大高度
+    public float Weight_4;     //重量
+    public float Distance_4;   //距离
+    public float Speed_4;      //速度
 
     public string TileDescription_5;
     public int TileType_5;  //每个tile类型
-    public double MinHeight_5;  //最小高度
-    public double MaxHeight_5;  //最大高度
-    public double Weight_5;     //重量
-    public double Distance_5;   //距离
-    public double Speed_5;      //速度
+    public float MinHeight_5;  //最小高度
+    public float MaxHeight_5;  //最大高度
+    public float Weight_5;     //重量
+    public float Distance_5;   //距离
+    public float Speed_5;      //速度
 
     public string TileDescription_6;
     public int TileType_6;  //每个tile类型
-    public double MinHeight_6;  //最小高度
-    public double MaxHeight_6;  //最大高度
-    public double Weight_6;     //重量
-    public double Distance_6;   //距离
-    public double Speed_6;      //速度
+    public float MinHeight_6;  //最小高度
+    public float MaxHeight_6;  //最大高度
+    public float Weight_6;     //重量
+    public float Distance_6;   //距离
+    public float Speed_6;      //速度
     
     public string TileDescription_7;
     public int TileType_7;  //每个tile类型
-    public double MinHeight_7;  //最小高度
-    public double MaxHeight_7;  //最大高度
-    public double Weight_7;     //重量
-    public double Distance_7;   //距离
-    public double Speed_7;      //速度
+    public float MinHeight_7;  //最小高度
+    public float MaxHeight_7;  //最大高度
+    public float Weight_7;     //重量
+    public float Distance_7;   //距离
+    public float Speed_7;      //速度
 
     public string TileDescription_8;
     public int TileType_8;  //每个tile类型
-    public double MinHeight_8;  //最小高度
-    public double MaxHeight_8;  //最大高度
-    public double Weight_8;     //重量
-    public double Distance_8;   //距离
-    public double Speed_8;      //速度
+    public float MinHeight_8;  //最小高度
+    public float MaxHeight_8;  //最大高度
+    public float Weight_8;     //重量
+    public float Distance_8;   //距离
+    public float Speed_8;      //速度
 
     public string TileDescription_9;
     public int TileType_9;  //每个tile类型
-    public double MinHeight_9;  //最小高度
-    public double MaxHeight_9;  //最大高度
-    public double Weight_9;     //重量
-    public double Distance_9;   //距离
-    public double Speed_9;      //速度
+    public float MinHeight_9;  //最小高度
+    public float MaxHeight_9;  //最大高度
+    public float Weight_9;     //重量
+    public float Distance_9;   //距离
+    public float Speed_9;      //速度
 
 
 
@@ -113,14 +110,14 @@ public class LoadLevels
     public int TerminalPoint;  //终点
 
     /// <summary>
-    /// This is the allowed error around TerminalPoint; it is a double, while TerminalPoint is an
+    /// This is the allowed error around TerminalPoint; it is a float, while TerminalPoint is an
     /// int.
     /// </summary>
-    public double TerminalPointDelta;  //终点误差
+    public float TerminalPointDelta;  //终点误差
 
 
-    public double ItemProbability;  //物品概率
-    public double CoinProbability;  //金币概率
-    public double EnemyProbability;  //危险物概率
+    public float ItemProbability;  //物品概率
+    public float CoinProbability;  //金币概率
+    public float EnemyProbability;  //危险物概率
 
 }

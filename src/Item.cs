@@ -1,0 +1,84 @@
+using UnityEngine;
+
+/// <summary>
+/// A pickup whose kind is its name: 0 a coin, 1 the heal drug, 2/3/4 the three-, five- and
+/// ten-fold jump drugs. Kinds 1 to 4 go to the item bar; the first pickup of each shows its tip.
+/// </summary>
+public class Item : MonoBehaviour
+{
+    public Sprite[] sprites;
+    private int itemType;
+
+    private void OnEnable()
+    {
+        itemType = int.Parse(gameObject.name);
+        GetComponent<SpriteRenderer>().sprite = sprites[itemType];
+    }
+
+    private void Update()
+    {
+        if (transform.position.y < MonoSingleton<GameManager>.Instance.player.transform.position.y - 20)
+        {
+            RecycleItem();
+        }
+    }
+
+    private void OnTriggerEnter2D(Collider2D collision)
+    {
+        if (collision.gameObject != MonoSingleton<GameManager>.Instance.player)
+        {
+            return;
+        }
+        GameManager gm = MonoSingleton<GameManager>.Instance;
+        switch (itemType)
+        {
+            case Consts.PlayerTipsNum_Coin:
+                gm.Coin += 1;
+                break;
+            case Consts.PlayerTipsNum_HealDrug:
+                if (!gm.tipsHealDrug)
+                {
+                    gm.ui_Tips.SetTipsText(Consts.TIPSCollectItem_HealDrug);
+                    gm.tipsHealDrug = true;
+                }
+                break;
+            case Consts.PlayerTipsNum_NJump_3:
+                if (!gm.tipsNJump_3)
+                {
+                    gm.ui_Tips.SetTipsText(Consts.TIPSCollectItem_NJump_3);
+                    gm.tipsNJump_3 = true;
+                }
+                break;
+            case Consts.PlayerTipsNum_NJump_5:
+                if (!gm.tipsNJump_5)
+                {
+                    gm.ui_Tips.SetTipsText(Consts.TIPSCollectItem_NJump_5);
+                    gm.tipsNJump_5 = true;
+                }
+                break;
+            case Consts.PlayerTipsNum_NJump_10:
+                if (!gm.tipsNJump_10)
+                {
+                    gm.ui_Tips.SetTipsText(Consts.TIPSCollectItem_NJump_10);
+                    gm.tipsNJump_10 = true;
+                }
+                break;
+        }
+        if (itemType != Consts.PlayerTipsNum_Coin)
+        {
+            gm.GetItem(itemType);
+        }
+        if (gm.GameMode == GameMode.ENDLESS)
+        {
+            gm.Score += Consts.Score_Item;
+        }
+        gm.player.GetComponent<Player>().ShowTips(itemType, 1);
+        MonoSingleton<AudioManager>.Instance.PlayAudio_Item(itemType == Consts.PlayerTipsNum_HealDrug ? Consts.UIItemPickUp_Heal : Consts.UIItemPickUp);
+        RecycleItem();
+    }
+
+    public void RecycleItem()
+    {
+        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Item);
+    }
+}
