@@ -17,6 +17,7 @@ public static class Program
         {
             var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;
+            Console.WriteLine("> " + line);
             float Number(int i) => float.Parse(words[i], CultureInfo.InvariantCulture);
             string error = null;
             try
@@ -36,7 +37,6 @@ public static class Program
             {
                 error = "usage: click Component.Method [name] | press x y | drag x y | release | wait seconds | quit";
             }
-            Console.WriteLine("> " + line);
             if (error != null) Console.WriteLine(error);
             Console.Write(Driver.Screen());
         }

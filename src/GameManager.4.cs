@@ -110,7 +110,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 
         // Iterating a Transform gives its direct children. The name check keeps the container
         // itself.
-        foreach(Transform child in ui_InGame.uiItemParent.transform.GetComponentInChildren<Transform>())
+        foreach(Transform child in ui_InGame.uiItemParent.transform)
         {
             if (child.name != "uiItemParent")
                 Destroy(child.gameObject);
