@@ -85,4 +85,129 @@ public class StoryTests : GameTest
         Assert.Equal(stars, PlayerPrefs.GetInt("totalStarsNum"));
         Assert.Equal(0, Engine.ErrorCount);
     }
+
+    /// <summary>Jumps sideways off the screen, which hurts.</summary>
+    private static void JumpOffTheScreen()
+    {
+        Driver.Press(100, 300);
+        Driver.Drag(1000, 300);
+        Wait(0.5f);
+        Driver.Release();
+        Wait(2);
+    }
+
+    [Fact]
+    public void HurtWithTheLastLifeEndsTheRunAndReviveCostsRiseToThreeTimes()
+    {
+        PlayerPrefs.SetInt("Coin", 100);
+        StartLevel("1-1");
+        var revive = UIManager.Instance.panels[9].GetComponent<UI_Revive>();
+        foreach (int cost in new[] { 10, 20, 50 })
+        {
+            int coins = PlayerPrefs.GetInt("Coin");
+            JumpOffTheScreen();
+            Assert.True(Open("GameOver"));
+            Assert.Equal(0, GM.Hp);
+            Assert.Equal(GameState.GAMEOVER, GM.gameState);
+            Click("UI_GameOver.OnBtnRevive");
+            Assert.Equal(cost + " 金币", revive.txtReviveCosts.text);
+            Click("UI_Revive.OnBtnConfirm");
+            Assert.Equal(coins - cost, PlayerPrefs.GetInt("Coin"));
+            Assert.True(Open("InGame"));
+            Assert.Equal(1, GM.Hp);
+            Assert.Equal(GameState.RUNNING, GM.gameState);
+            Wait(1);
+            Assert.False(ThePlayer.IsDead);
+            Assert.True(ThePlayer.IsOnTile);
+        }
+        JumpOffTheScreen();
+        Click("UI_GameOver.OnBtnRevive");
+        Assert.Equal("很抱歉，您最多只可复活3次。", revive.txtReviveCosts.text);
+        Click("UI_Revive.OnBtnConfirm");
+        Assert.False(Open("Revive"));
+        Assert.True(Open("GameOver"));
+        Assert.Equal(3, GM.ReviveTimes);
+    }
+
+    [Fact]
+    public void RunningOutOfTimeEndsTheRunWithNoReviveAndReplayRestarts()
+    {
+        PlayerPrefs.SetInt("Coin", 100);
+        StartLevel("1-1");
+        Wait(61);
+        Assert.True(Open("GameOver"));
+        Assert.Equal("很遗憾，闯关失败……", UIManager.Instance.panels[3].GetComponent<UI_GameOver>().txtGameOver.text);
+        Assert.Equal(0, PlayerPrefs.GetInt("Level1-1"));
+        Click("UI_GameOver.OnBtnRevive");
+        Assert.Equal("您的剩余闯关时间为0，不可复活。", UIManager.Instance.panels[9].GetComponent<UI_Revive>().txtReviveCosts.text);
+        Click("UI_Revive.OnBtnConfirm");
+        Assert.Equal(100, PlayerPrefs.GetInt("Coin"));
+        Assert.True(Open("GameOver"));
+
+        Click("UI_GameOver.OnBtnReplay");
+        Wait(1);
+        Assert.True(Open("InGame"));
+        Assert.Equal(GameState.RUNNING, GM.gameState);
+        Assert.True(GM.TimeLeft > 59);
+        Assert.Equal(2, GM.tileParent.GetComponentsInChildren<Tile>().Length);
+        Wait(1);
+        Assert.True(ThePlayer.IsOnTile);
+        Assert.Equal(0, Engine.ErrorCount);
+    }
+
+    [Fact]
+    public void PauseStopsTimeAndResumeReplayAndBackWork()
+    {
+        StartLevel("1-1");
+        Click("UI_InGame.OnBtnPause");
+        float left = GM.TimeLeft;
+        Wait(2);
+        Assert.Equal(left, GM.TimeLeft);
+        Assert.False(AudioManager.Instance.bgAudio.isPlaying);
+        Click("UI_Pause.OnBtnReturn");
+        Assert.False(Open("Pause"));
+        Wait(1);
+        Assert.True(GM.TimeLeft < left - 0.9f);
+        Assert.True(AudioManager.Instance.bgAudio.isPlaying);
+
+        JumpTo(GM.NextTile);
+        Click("UI_InGame.OnBtnPause");
+        Click("UI_Pause.OnBtnReplay");
+        Wait(1);
+        Assert.True(Open("InGame"));
+        Assert.False(Open("Pause"));
+        Assert.True(GM.TimeLeft > 59);
+        Assert.True(GM.Height < 1);
+
+        Click("UI_InGame.OnBtnPause");
+        Click("UI_Pause.OnBtnBack");
+        Wait(1);
+        Assert.True(Open("Map"));
+        Assert.False(Open("InGame"));
+        Assert.False(GM.player.activeSelf);
+        Assert.Equal(0, Engine.ErrorCount);
+    }
+
+    [Fact]
+    public void RisingLavaOnLevel4_8ClimbsAndEndsTheRunOnTouch()
+    {
+        StartLevel("1-1");
+        float start = GM.lavaMove.transform.position.y;
+        Wait(2);
+        Assert.Equal(start, GM.lavaMove.transform.position.y);
+        Click("UI_InGame.OnBtnPause");
+        Click("UI_Pause.OnBtnBack");
+        Wait(1);
+
+        Click("UI_Level.OnBtnLevel", "4-8");
+        Wait(2);
+        Assert.True(GM.lavaMove.transform.position.y > start);
+        Assert.Equal(Consts.TIPSLava, GM.ui_Tips.txtTips.text);
+        for (int i = 0; i < 120 && !ThePlayer.IsDead; i++) Wait(0.5f);
+        Assert.True(ThePlayer.IsDead);
+        Assert.Equal(0, GM.Hp);
+        Assert.True(GM.TimeLeft > 0);
+        Wait(1);
+        Assert.True(Open("GameOver"));
+    }
 }
