@@ -63,7 +63,7 @@ public class EndlessTests : GameTest
         Assert.Equal(score, PlayerPrefs.GetInt("BestScore"));
         Assert.Equal(last, PlayerPrefs.GetInt("BestScore_1"));
         Assert.Equal("Luke", PlayerPrefs.GetString("BestScore_1_Name"));
-        Assert.Equal(0, Engine.ErrorCount);
+        NoErrors();
     }
 
     [Fact]

@@ -12,12 +12,13 @@ using Xunit;
 /// </summary>
 public abstract class GameTest : IDisposable
 {
+    private readonly StringWriter log = new StringWriter();
     private readonly string dataPath = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid());
 
     protected GameTest()
     {
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", dataPath);
-        Engine.Output = TextWriter.Null;
+        Engine.Output = log;
         Engine.ErrorCount = 0;
         Time.timeScale = 1;
         UnityEngine.Random.InitState(7);
@@ -29,6 +30,9 @@ public abstract class GameTest : IDisposable
         Time.timeScale = 1;
         Directory.Delete(dataPath, true);
     }
+
+    /// <summary>No message has thrown and nothing logged an error.</summary>
+    protected void NoErrors() => Assert.True(Engine.ErrorCount == 0, log.ToString());
 
     protected static GameManager GM => GameManager.Instance;
     protected static Player ThePlayer => GM.player.GetComponent<Player>();

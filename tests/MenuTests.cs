@@ -14,7 +14,7 @@ public class MenuTests : GameTest
         Assert.True(AudioManager.Instance.bgAudio.isPlaying);
         var menuImage = UIManager.Instance.panels[0].GetComponent<UI_Main>().player;
         Assert.Equal("LukeJump", menuImage.sprite.name);
-        Assert.Equal(0, Engine.ErrorCount);
+        NoErrors();
     }
 
     [Fact]

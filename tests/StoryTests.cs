@@ -38,7 +38,7 @@ public class StoryTests : GameTest
         Assert.Equal(2, tiles.Length);
         Assert.All(tiles, t => Assert.Contains(t.tileType, new[] { 3, 4, 27 }));
         Assert.True(ThePlayer.IsOnTile);
-        Assert.Equal(0, Engine.ErrorCount);
+        NoErrors();
     }
 
     [Fact]
@@ -83,7 +83,7 @@ public class StoryTests : GameTest
         Assert.True(Open("Map"));
         Assert.False(GM.player.activeSelf);
         Assert.Equal(stars, PlayerPrefs.GetInt("totalStarsNum"));
-        Assert.Equal(0, Engine.ErrorCount);
+        NoErrors();
     }
 
     /// <summary>Jumps sideways off the screen, which hurts.</summary>
@@ -152,7 +152,7 @@ public class StoryTests : GameTest
         Assert.Equal(2, GM.tileParent.GetComponentsInChildren<Tile>().Length);
         Wait(1);
         Assert.True(ThePlayer.IsOnTile);
-        Assert.Equal(0, Engine.ErrorCount);
+        NoErrors();
     }
 
     [Fact]
@@ -185,7 +185,7 @@ public class StoryTests : GameTest
         Assert.True(Open("Map"));
         Assert.False(Open("InGame"));
         Assert.False(GM.player.activeSelf);
-        Assert.Equal(0, Engine.ErrorCount);
+        NoErrors();
     }
 
     [Fact]
