@@ -55,8 +55,10 @@ public static class Driver
             if (!layer.gameObject.activeSelf) continue;
             var texts = layer.GetComponentsInChildren<Text>().Where(t => t.text != string.Empty && t.color.a > 0.01f);
             var line = string.Join(" | ", texts.Select(t => t.name + ": " + t.text.Replace("\r\n", " ").Replace("\n", " ")));
-            if (UIManager.Instance.panels.Contains(layer.gameObject) || line != string.Empty)
-                s.AppendLine("[" + layer.name + "]" + (line == string.Empty ? "" : " " + line));
+            var images = layer.GetComponentsInChildren<Image>().Where(i => i.color.a > 0.01f && i.GetComponent<Button>() == null).Select(i => i.name);
+            if (UIManager.Instance.panels.Contains(layer.gameObject))
+                line += (line == string.Empty ? "" : " | ") + "images: " + string.Join(", ", images);
+            if (line != string.Empty) s.AppendLine("[" + layer.name + "] " + line);
         }
         var music = AudioManager.Instance.bgAudio;
         s.AppendLine("music: " + (music.clip == null ? "none" : music.clip.name) + (music.isPlaying ? " (playing" : " (stopped") +
