@@ -68,6 +68,15 @@ public static class GameScene
         return button;
     }
 
+    /// <summary>The time panel with its clock and bar, and the score panel, of the in-game and pause panels.</summary>
+    private static (GameObject, Text, Image, Image, GameObject, Text) TimeAndScore(Transform panel)
+    {
+        var time = UI("TimePanel", panel);
+        var score = UI("ScorePanel", panel);
+        return (time, UI("txtTime", time.transform).AddComponent<Text>(), UI("timeFG", time.transform).AddComponent<Image>(),
+            UI("timeBG", time.transform).AddComponent<Image>(), score, UI("txtScore", score.transform).AddComponent<Text>());
+    }
+
     private static void Buttons(MonoBehaviour target, params string[] methods)
     {
         foreach (var method in methods) Wire(UI("btn" + method.Replace("OnBtn", ""), target.transform), target, method);
@@ -250,13 +259,8 @@ public static class GameScene
 
         var inGame = Panel(2).AddComponent<UI_InGame>();
         inGame.player = player;
-        inGame.TimePanel = UI("TimePanel", inGame.transform);
-        inGame.txtTime = UI("txtTime", inGame.TimePanel.transform).AddComponent<Text>();
-        inGame.timeFG = UI("timeFG", inGame.TimePanel.transform).AddComponent<Image>();
-        inGame.timeBG = UI("timeBG", inGame.TimePanel.transform).AddComponent<Image>();
+        (inGame.TimePanel, inGame.txtTime, inGame.timeFG, inGame.timeBG, inGame.ScorePanel, inGame.txtScore) = TimeAndScore(inGame.transform);
         inGame.timeFGImages = Blanks("timeFG", 3);
-        inGame.ScorePanel = UI("ScorePanel", inGame.transform);
-        inGame.txtScore = UI("txtScore", inGame.ScorePanel.transform).AddComponent<Text>();
         inGame.skillBtn = UI("skillBtn", inGame.transform);
         var skill = inGame.skillBtn.AddComponent<UI_Skill>();
         skill.player = player;
@@ -324,13 +328,8 @@ public static class GameScene
         gm.ui_Setttings = settings;
 
         var pause = pausePanel.AddComponent<UI_Pause>();
-        pause.TimePanel = UI("TimePanel", pause.transform);
-        pause.txtTime = UI("txtTime", pause.TimePanel.transform).AddComponent<Text>();
-        pause.timeFG = UI("timeFG", pause.TimePanel.transform).AddComponent<Image>();
-        pause.timeBG = UI("timeBG", pause.TimePanel.transform).AddComponent<Image>();
+        (pause.TimePanel, pause.txtTime, pause.timeFG, pause.timeBG, pause.ScorePanel, pause.txtScore) = TimeAndScore(pause.transform);
         pause.timeFGImages = inGame.timeFGImages;
-        pause.ScorePanel = UI("ScorePanel", pause.transform);
-        pause.txtScore = UI("txtScore", pause.ScorePanel.transform).AddComponent<Text>();
         Fill(pause);
         Buttons(pause, "OnBtnReturn", "OnBtnReplay", "OnBtnBack");
         gm.ui_Pause = pause;

@@ -36,32 +36,16 @@ public class Item : MonoBehaviour
                 gm.Coin += 1;
                 break;
             case Consts.PlayerTipsNum_HealDrug:
-                if (!gm.tipsHealDrug)
-                {
-                    gm.ui_Tips.SetTipsText(Consts.TIPSCollectItem_HealDrug);
-                    gm.tipsHealDrug = true;
-                }
+                ShowFirstTip(ref gm.tipsHealDrug, Consts.TIPSCollectItem_HealDrug);
                 break;
             case Consts.PlayerTipsNum_NJump_3:
-                if (!gm.tipsNJump_3)
-                {
-                    gm.ui_Tips.SetTipsText(Consts.TIPSCollectItem_NJump_3);
-                    gm.tipsNJump_3 = true;
-                }
+                ShowFirstTip(ref gm.tipsNJump_3, Consts.TIPSCollectItem_NJump_3);
                 break;
             case Consts.PlayerTipsNum_NJump_5:
-                if (!gm.tipsNJump_5)
-                {
-                    gm.ui_Tips.SetTipsText(Consts.TIPSCollectItem_NJump_5);
-                    gm.tipsNJump_5 = true;
-                }
+                ShowFirstTip(ref gm.tipsNJump_5, Consts.TIPSCollectItem_NJump_5);
                 break;
             case Consts.PlayerTipsNum_NJump_10:
-                if (!gm.tipsNJump_10)
-                {
-                    gm.ui_Tips.SetTipsText(Consts.TIPSCollectItem_NJump_10);
-                    gm.tipsNJump_10 = true;
-                }
+                ShowFirstTip(ref gm.tipsNJump_10, Consts.TIPSCollectItem_NJump_10);
                 break;
         }
         if (itemType != Consts.PlayerTipsNum_Coin)
@@ -75,6 +59,15 @@ public class Item : MonoBehaviour
         gm.player.GetComponent<Player>().ShowTips(itemType, 1);
         MonoSingleton<AudioManager>.Instance.PlayAudio_Item(itemType == Consts.PlayerTipsNum_HealDrug ? Consts.UIItemPickUp_Heal : Consts.UIItemPickUp);
         RecycleItem();
+    }
+
+    private static void ShowFirstTip(ref bool shown, string tip)
+    {
+        if (!shown)
+        {
+            MonoSingleton<GameManager>.Instance.ui_Tips.SetTipsText(tip);
+            shown = true;
+        }
     }
 
     public void RecycleItem()

@@ -104,7 +104,7 @@ public class UI_GameOver : MonoBehaviour {
         MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
     }
 
-    IEnumerator IESelectLevel(string level)
+    public IEnumerator IESelectLevel(string level)
     {
         MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
         yield return new WaitForSeconds(0.8f);

@@ -1,4 +1,3 @@
-using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -9,19 +8,7 @@ public class UI_Level : MonoBehaviour
     public void OnBtnLevel()
     {
         PlayerPrefs.SetString("currentLevel", "Level" + gameObject.name);
-        StartCoroutine(IESelectLevel(gameObject.name));
+        StartCoroutine(MonoSingleton<GameManager>.Instance.ui_GameOver.IESelectLevel(gameObject.name));
         MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
-    }
-
-    IEnumerator IESelectLevel(string level)
-    {
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
-        yield return new WaitForSeconds(0.8f);
-
-        MonoSingleton<GameManager>.Instance.PlayGame(level);
-        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.InGame, true);
-
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
     }
 }

@@ -156,7 +156,7 @@ public class StoryTests : GameTest
     }
 
     [Fact]
-    public void PauseStopsTimeAndResumeReplayAndBackWork()
+    public void PauseStopsTimeAndResumeReplayAndBackWorkInBothModes()
     {
         StartLevel("1-1");
         Click("UI_InGame.OnBtnPause");
@@ -185,6 +185,23 @@ public class StoryTests : GameTest
         Assert.True(Open("Map"));
         Assert.False(Open("InGame"));
         Assert.False(GM.player.activeSelf);
+
+        Click("UI_Map.OnBtnReturn");
+        Wait(1);
+        StartEndless();
+        JumpTo(GM.NextTile);
+        Click("UI_InGame.OnBtnPause");
+        Assert.True(GM.ui_Pause.ScorePanel.activeSelf);
+        Click("UI_Pause.OnBtnReplay");
+        Wait(2);
+        Assert.True(Open("InGame"));
+        Assert.Equal(GameState.RUNNING, GM.gameState);
+        Assert.True(GM.Height < 1);
+        Click("UI_InGame.OnBtnPause");
+        Click("UI_Pause.OnBtnBack");
+        Wait(1);
+        Assert.True(Open("MainMenu"));
+        Assert.False(Open("InGame"));
         NoErrors();
     }
 
