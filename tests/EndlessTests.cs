@@ -93,6 +93,7 @@ public class EndlessTests : GameTest
         Assert.Equal(new[] { 1, 2 }, entries.Select(e => e.ItemType).ToArray());
         Assert.Equal(new[] { 2, 1 }, entries.Select(e => e.Num).ToArray());
         Assert.Equal(Consts.TIPSCollectItem_HealDrug, GM.ui_Tips.txtTips.text);
+        Assert.Equal(Consts.UIItemPickUp, AudioManager.Instance.uiAudio.lastOneShot.name);
         Assert.Equal(score + 3 * Consts.Score_Item, GM.Score);
 
         Hurt();
