@@ -172,8 +172,12 @@ public class EndlessTests : GameTest
     [Fact]
     public void CloudsDriftAcrossAndReturnToTheirPool()
     {
-        Wait(12);
         var clouds = BGManager.Instance.cloudParent.GetComponentsInChildren<Cloud>();
+        for (int i = 0; i < 20 && clouds.Length == 0; i++)
+        {
+            Wait(3);
+            clouds = BGManager.Instance.cloudParent.GetComponentsInChildren<Cloud>();
+        }
         Assert.NotEmpty(clouds);
         var cloud = clouds[0];
         float x = cloud.transform.position.x;

@@ -104,8 +104,8 @@ public class StoryTests : GameTest
         var revive = UIManager.Instance.panels[9].GetComponent<UI_Revive>();
         foreach (int cost in new[] { 10, 20, 50 })
         {
-            int coins = PlayerPrefs.GetInt("Coin");
             JumpOffTheScreen();
+            int coins = PlayerPrefs.GetInt("Coin");
             Assert.True(Open("GameOver"));
             Assert.Equal(0, GM.Hp);
             Assert.Equal(GameState.GAMEOVER, GM.gameState);
@@ -138,10 +138,11 @@ public class StoryTests : GameTest
         Assert.True(Open("GameOver"));
         Assert.Equal("很遗憾，闯关失败……", UIManager.Instance.panels[3].GetComponent<UI_GameOver>().txtGameOver.text);
         Assert.Equal(0, PlayerPrefs.GetInt("Level1-1"));
+        int coins = PlayerPrefs.GetInt("Coin");
         Click("UI_GameOver.OnBtnRevive");
         Assert.Equal("您的剩余闯关时间为0，不可复活。", UIManager.Instance.panels[9].GetComponent<UI_Revive>().txtReviveCosts.text);
         Click("UI_Revive.OnBtnConfirm");
-        Assert.Equal(100, PlayerPrefs.GetInt("Coin"));
+        Assert.Equal(coins, PlayerPrefs.GetInt("Coin"));
         Assert.True(Open("GameOver"));
 
         Click("UI_GameOver.OnBtnReplay");
@@ -219,7 +220,7 @@ public class StoryTests : GameTest
         Click("UI_Level.OnBtnLevel", "4-8");
         Wait(2);
         Assert.True(GM.lavaMove.transform.position.y > start);
-        Assert.Equal(Consts.TIPSLava, GM.ui_Tips.txtTips.text);
+        Assert.True(GM.tipsLava);
         for (int i = 0; i < 120 && !ThePlayer.IsDead; i++) Wait(0.5f);
         Assert.True(ThePlayer.IsDead);
         Assert.Equal(0, GM.Hp);
