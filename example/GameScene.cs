@@ -35,7 +35,8 @@ public static class GameScene
 
     private static Sprite Blank(string name, float width = 1, float height = 1) => new Sprite(name, width, height);
 
-    private static Sprite[] Blanks(string name, int count) => Enumerable.Range(0, count).Select(i => Blank(name + i)).ToArray();
+    private static Sprite[] Blanks(string name, int count, float width = 1, float height = 1) =>
+        Enumerable.Range(0, count).Select(i => Blank(name + i, width, height)).ToArray();
 
     private static T Sprite<T>(GameObject go, Sprite sprite) where T : Component
     {
@@ -145,19 +146,19 @@ public static class GameScene
             tileNames.SelectMany(m => "LMS".Select((s, i) => Blank(m + s, tileWidths[i], 0.5f))).ToArray();
         var terminal = Prefab("TileTerminal", "TileTerminal", null, false);
         terminal.AddComponent<TileTerminal>().Also(t => t.player = player).sprites =
-            Enumerable.Range(0, 4).Select(i => Blank("terminal" + i, 5, 0.5f)).ToArray();
+            Blanks("terminal", 4, 5, 0.5f);
         var item = Prefab("Item", "Item", Blank("item", 0.6f, 0.6f), true);
-        item.AddComponent<Item>().sprites = Enumerable.Range(0, 5).Select(i => Blank("item" + i, 0.6f, 0.6f)).ToArray();
+        item.AddComponent<Item>().sprites = Blanks("item", 5, 0.6f, 0.6f);
         var coin = Prefab("Coin", "Coin", Blank("coin", 0.5f, 0.5f), true);
         coin.AddComponent<Coin>();
         var enemy = Prefab("Enemy", "Enemy", Blank("bird", 0.8f, 0.6f), true);
-        enemy.AddComponent<Enemy>().sprites = Enumerable.Range(0, 3).Select(i => Blank("bird" + i, 0.8f, 0.6f)).ToArray();
+        enemy.AddComponent<Enemy>().sprites = Blanks("bird", 3, 0.8f, 0.6f);
         var blackHole = Prefab("BlackHole", "BlackHole", Blank("blackHole", 1.2f, 1.2f), true);
         blackHole.AddComponent<BlackHole>();
         var lava = Prefab("Lava", "Lava", Blank("lava", 0.5f, 1.2f), true);
         lava.AddComponent<Lava>();
         var cloud = Prefab("Cloud", "Cloud", null, false);
-        cloud.AddComponent<Cloud>().sprites = Enumerable.Range(0, 8).Select(i => Blank("cloud" + i, 3, 1.5f)).ToArray();
+        cloud.AddComponent<Cloud>().sprites = Blanks("cloud", 8, 3, 1.5f);
 
         var bg = new GameObject("BGManager").AddComponent<BGManager>();
         bg.cloudPrefab = cloud;
