@@ -114,6 +114,29 @@ public class EndlessTests : GameTest
     }
 
     [Fact]
+    public void ACoinPaysAndScoresABirdHurtsAndFliesOffTheScreen()
+    {
+        StartEndless();
+        JumpTo(GM.NextTile);
+        int score = GM.Score;
+        var coin = Touch(ObjectType.Coin, "Coin");
+        Assert.Equal(1, GM.Coin);
+        Assert.Equal(score + Consts.Score_Coin, GM.Score);
+        Assert.False(coin.activeSelf);
+        Assert.Contains(coin, GM.coinPool);
+
+        var bird = Touch(ObjectType.Enemy, "1");
+        Assert.Equal(2, GM.Hp_Endless);
+        float x = bird.transform.position.x;
+        Wait(0.5f);
+        Assert.True(Mathf.Abs(bird.transform.position.x - x) > 0.5f);
+        bird.transform.position = new Vector3(GM.RightBorder + 2, 0, 0);
+        Wait(0.1f);
+        Assert.Contains(bird, GM.enemyPool);
+        NoErrors();
+    }
+
+    [Fact]
     public void AFullGaugeShowsTheSkillButtonAndEachCharacterHasItsSkill()
     {
         StartEndless();

@@ -228,4 +228,30 @@ public class StoryTests : GameTest
         Wait(1);
         Assert.True(Open("GameOver"));
     }
+
+    [Fact]
+    public void LavaSpotsSitOnLavaTilesHurtAndLeaveWithTheirTile()
+    {
+        StartLevel("4-1");
+        Lava[] spots = { };
+        for (int i = 0; i < 6 && spots.Length == 0; i++)
+        {
+            JumpTo(GM.NextTile);
+            spots = GM.lavaParent.GetComponentsInChildren<Lava>();
+        }
+        Assert.NotEmpty(spots);
+        var spot = spots[0].gameObject;
+        var tile = GM.NextTile;
+        Assert.InRange(tile.GetComponent<Tile>().tileType, 48, 56);
+        Assert.Equal(tile.transform.position.y, spot.transform.position.y);
+
+        GM.player.transform.position = spot.transform.position;
+        Wait(0.5f);
+        Assert.True(ThePlayer.IsDead);
+        Wait(1);
+        Click("UI_GameOver.OnBtnReplay");
+        Wait(2);
+        Assert.False(spot.activeSelf);
+        Assert.Contains(spot, GM.lavaPool);
+    }
 }
