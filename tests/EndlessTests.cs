@@ -127,6 +127,7 @@ public class EndlessTests : GameTest
 
         var bird = Touch(ObjectType.Enemy, "1");
         Assert.Equal(2, GM.Hp_Endless);
+        Assert.True(BloodScreen.Instance.imgBlood.color.a > 0.3f);
         float x = bird.transform.position.x;
         Wait(0.5f);
         Assert.True(Mathf.Abs(bird.transform.position.x - x) > 0.5f);

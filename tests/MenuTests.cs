@@ -48,6 +48,9 @@ public class MenuTests : GameTest
         var store = UIManager.Instance.panels[5].GetComponent<UI_Store>();
 
         Click("UI_Store.OnBtnClick", "1");
+        Wait(0.1f);
+        Assert.True(store.skinItems[1].transform.localPosition.y > 0);
+        Assert.Equal(0, store.skinItems[0].transform.localPosition.y);
         Click("UI_Store.OnBtnConfirm");
         Wait(0.1f);
         Assert.Equal("很抱歉，您的余额不足...", store.txtStoreTips.text);

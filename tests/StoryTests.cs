@@ -50,6 +50,8 @@ public class StoryTests : GameTest
         var next = GM.NextTile;
         JumpTo(next);
         Assert.Same(next, GM.CurrentTile);
+        Wait(0.5f);
+        Assert.StartsWith("LukeIdle", GM.player.GetComponent<SpriteRenderer>().sprite.name);
         Assert.NotSame(next, GM.NextTile);
         Assert.True(GM.NextTile.activeSelf);
         Assert.True(GM.NextTile.transform.position.y > next.transform.position.y);
@@ -67,6 +69,9 @@ public class StoryTests : GameTest
         int coins = GM.Coin;
         JumpTo(Terminal, () => GM.IsWin);
         Assert.Equal(coins + 100, GM.Coin);
+        float landed = GM.player.transform.position.y, highest = landed;
+        for (int i = 0; i < 60; i++, Engine.Frame()) highest = System.Math.Max(highest, GM.player.transform.position.y);
+        Assert.True(highest > landed + 0.2f);
         Assert.Equal(1, PlayerPrefs.GetInt("Level1-1Pass"));
         Wait(3.5f);
         Assert.True(Open("GameOver"));
@@ -106,6 +111,7 @@ public class StoryTests : GameTest
         {
             JumpOffTheScreen();
             int coins = PlayerPrefs.GetInt("Coin");
+            Assert.Equal("LukeDead", GM.player.GetComponent<SpriteRenderer>().sprite.name);
             Assert.True(Open("GameOver"));
             Assert.Equal(0, GM.Hp);
             Assert.Equal(GameState.GAMEOVER, GM.gameState);
@@ -248,9 +254,8 @@ public class StoryTests : GameTest
         GM.player.transform.position = spot.transform.position;
         Wait(0.5f);
         Assert.True(ThePlayer.IsDead);
-        Wait(1);
-        Click("UI_GameOver.OnBtnReplay");
-        Wait(2);
+        tile.GetComponent<Tile>().RecycleTile();
+        Wait(0.6f);
         Assert.False(spot.activeSelf);
         Assert.Contains(spot, GM.lavaPool);
     }
