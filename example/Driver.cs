@@ -71,7 +71,7 @@ public static class Driver
             var sprites = Engine.Objects.Where(o => o.activeInHierarchy && !(o.transform is RectTransform))
                 .Select(o => o.GetComponent<SpriteRenderer>()).Where(r => r != null && r.sprite != null && r.color.a > 0.01f)
                 .Where(r => r.transform.position.x >= min.x && r.transform.position.x <= max.x && r.transform.position.y >= min.y && r.transform.position.y <= max.y);
-            s.AppendLine("world: " + string.Join("; ", sprites.Select(r =>
+            s.AppendLine($"world (camera at {F(camera.transform.position.x)}, {F(camera.transform.position.y)}): " + string.Join("; ", sprites.Select(r =>
                 $"{r.name}[{r.sprite.name}] ({F(r.transform.position.x)}, {F(r.transform.position.y)})")));
         }
         s.AppendLine("buttons: " + string.Join(", ", Buttons().Select(b => b.Handler + (Buttons().Count(o => o.Handler == b.Handler) > 1 ? " " + (b.argument ?? b.gameObject).name : ""))));

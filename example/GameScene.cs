@@ -90,6 +90,7 @@ public static class GameScene
         camera.tag = "MainCamera";
         camera.transform.position = new Vector3(0, 0, -10);
         camera.AddComponent<Camera>().orthographicSize = CameraSize;
+        camera.AddComponent<CameraFollow>();
 
         var prefabs = Obj("Prefabs", null);
         prefabs.SetActive(false);
@@ -112,14 +113,15 @@ public static class GameScene
         audio.bgAudio = Obj("bgAudio", audio.transform).AddComponent<AudioSource>();
         audio.uiAudio = Obj("uiAudio", audio.transform).AddComponent<AudioSource>();
 
-        // The world: background, the cloud platform at the bottom, the floor under it, the rising lava.
-        var background = Obj("Background", null);
+        // The world: the background and the floor hung just below the view move with the camera;
+        // the cloud platform at the bottom is the start ground; the rising lava.
+        var background = Obj("Background", camera.transform, 0, 0);
         background.AddComponent<SpriteRenderer>();
         var platform = Obj("Platform", null, 0, -12);
         platform.tag = "Platform";
         platform.AddComponent<SpriteRenderer>().sprite = Blank("platform", 18, 1);
         platform.AddComponent<BoxCollider2D>();
-        var floor = Obj("Floor", null, 0, -16);
+        var floor = Obj("Floor", camera.transform, 0, -CameraSize - 1);
         floor.tag = "Floor";
         floor.AddComponent<BoxCollider2D>().Also(c => { c.size = new Vector2(40, 2); c.isTrigger = true; });
         var lavaMove = Obj("LavaMove", null, 0, -41);

@@ -76,6 +76,7 @@ namespace UnityEngine
         public static float Atan(float f) => (float)Math.Atan(f);
         public static float Sin(float f) => (float)Math.Sin(f);
         public static float Clamp01(float f) => f < 0 ? 0 : f > 1 ? 1 : f;
+        public static float Max(float a, float b) => Math.Max(a, b);
         public static float PingPong(float t, float length)
         {
             float m = t % (2 * length);

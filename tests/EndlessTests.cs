@@ -66,6 +66,35 @@ public class EndlessTests : GameTest
         NoErrors();
     }
 
+    private static bool InView(GameObject go)
+    {
+        var min = Camera.main.ViewportToWorldPoint(new Vector3(0, 0, 0));
+        var max = Camera.main.ViewportToWorldPoint(new Vector3(1, 1, 0));
+        var p = go.transform.position;
+        return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y;
+    }
+
+    [Fact]
+    public void TheCameraFollowsTheClimbAndAMissedJumpFallsOntoTheFloor()
+    {
+        StartEndless();
+        for (int i = 0; i < 30 && GM.player.transform.position.y < 26; i++) JumpTo(GM.NextTile);
+        Assert.True(GM.player.transform.position.y > 25);
+        Assert.True(InView(GM.player) && InView(GM.NextTile));
+
+        // Off the far side of the current tile, away from the next one.
+        var tile = GM.CurrentTile.GetComponent<BoxCollider2D>().bounds;
+        float side = GM.NextTile.transform.position.x > tile.center.x ? -1 : 1;
+        int hp = GM.Hp_Endless;
+        JumpTo(new Vector2(tile.center.x + side * (tile.size.x / 2 + 1), tile.max.y), () => GM.player.transform.position.y < tile.max.y - 1);
+        for (int i = 0; i < 60 && GM.Hp_Endless == hp; i++) Engine.Frame();
+        Assert.Equal(hp - 1, GM.Hp_Endless);
+        Engine.Frame();
+        Assert.True(InView(GM.player) && GM.floor.activeSelf && !GM.Die);
+        Wait(1);
+        Assert.True(ThePlayer.IsOnTile && InView(GM.player));
+    }
+
     [Fact]
     public void EndlessLevelsRiseWithHeight()
     {

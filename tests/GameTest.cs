@@ -64,14 +64,18 @@ public abstract class GameTest : IDisposable
     /// Charges and aims a jump, as a finger would, whose arc passes 1.5 units above the target's top
     /// and comes down on its centre; then waits for the landing.
     /// </summary>
-    protected static void JumpTo(GameObject target, Func<bool> landed = null)
+    protected static void JumpTo(GameObject target, Func<bool> landed = null) =>
+        JumpTo(new Vector2(target.transform.position.x, target.GetComponent<BoxCollider2D>().bounds.max.y),
+            landed ?? (() => ThePlayer.IsOnTile && GM.CurrentTile == target));
+
+    /// <summary>The same jump onto a point of the world, until <paramref name="landed"/>.</summary>
+    protected static void JumpTo(Vector2 target, Func<bool> landed)
     {
-        landed ??= () => ThePlayer.IsOnTile && GM.CurrentTile == target;
         var rb = GM.player.GetComponent<Rigidbody2D>();
         float g = 9.81f * rb.gravityScale;
         var from = GM.player.transform.position;
-        float dx = target.transform.position.x - from.x;
-        float rise = target.GetComponent<BoxCollider2D>().bounds.max.y + 0.6f - from.y;
+        float dx = target.x - from.x;
+        float rise = target.y + 0.6f - from.y;
         float vy = Mathf.Sqrt(2 * g * (rise + 1.5f));
         float vx = dx / (vy / g + Mathf.Sqrt(2 * 1.5f / g));
         float drag = 15 * vx / vy * GM.InBlackHoleIndex * (1080f / 18f);
