@@ -207,7 +207,7 @@ public static class GameScene
         player.tag = "Player";
         player.SetActive(false);
         player.AddComponent<SpriteRenderer>();
-        player.AddComponent<Rigidbody2D>().Also(rb => { rb.mass = 2.5f; rb.gravityScale = 3; });
+        player.AddComponent<Rigidbody2D>().Also(rb => { rb.mass = 0.9f; rb.gravityScale = 20; });
         player.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 1.2f);
         var p = player.AddComponent<Player>();
         player.AddComponent<FrameAnimator>();

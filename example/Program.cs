@@ -18,7 +18,7 @@ public static class Program
             var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;
             Console.WriteLine("> " + line);
-            float Number(int i) => float.Parse(words[i], CultureInfo.InvariantCulture);
+            float Number(int i) => float.Parse(words[i], NumberStyles.Float, CultureInfo.InvariantCulture);
             string error = null;
             try
             {

@@ -7,7 +7,7 @@ using UnityEngine;
 public class Jump_Win : MonoBehaviour
 {
     private float hopInterval = 0.6f;
-    private float hopSpeed = 4f;
+    private float hopSpeed = 12f;
     private float timer;
 
     private void Update()

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -63,7 +64,6 @@ public class EndlessTests : GameTest
         Assert.Equal(score, PlayerPrefs.GetInt("BestScore"));
         Assert.Equal(last, PlayerPrefs.GetInt("BestScore_1"));
         Assert.Equal("Luke", PlayerPrefs.GetString("BestScore_1_Name"));
-        NoErrors();
     }
 
     private static bool InView(GameObject go)
@@ -134,11 +134,14 @@ public class EndlessTests : GameTest
         var start = GM.CurrentTile;
         Click("UI_Item.ClickItem", "UIItem(Clone)");
         Click("UI_Item.ClickItem");
-        Assert.True(GM.IsNjumping);
-        Wait(3);
+        int climbed = 0;
+        for (int i = 0; i < 180 && GM.IsNjumping; i++)
+        {
+            Engine.Frame();
+            if (GM.CurrentTile != start) { climbed++; start = GM.CurrentTile; }
+        }
         Assert.False(GM.IsNjumping);
-        Assert.NotSame(start, GM.CurrentTile);
-        Assert.True(GM.Height > 4);
+        Assert.Equal(3, climbed);
         Assert.Empty(GM.uiItemParent.GetComponentsInChildren<UI_Item>());
     }
 
@@ -163,7 +166,6 @@ public class EndlessTests : GameTest
         bird.transform.position = new Vector3(GM.RightBorder + 2, 0, 0);
         Wait(0.1f);
         Assert.Contains(bird, GM.enemyPool);
-        NoErrors();
     }
 
     [Fact]

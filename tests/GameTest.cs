@@ -25,14 +25,13 @@ public abstract class GameTest : IDisposable
         Driver.Start();
     }
 
+    /// <summary>After every test: no message has thrown and nothing logged an error.</summary>
     public void Dispose()
     {
         Time.timeScale = 1;
         Directory.Delete(dataPath, true);
+        Assert.True(Engine.ErrorCount == 0, log.ToString());
     }
-
-    /// <summary>No message has thrown and nothing logged an error.</summary>
-    protected void NoErrors() => Assert.True(Engine.ErrorCount == 0, log.ToString());
 
     protected static GameManager GM => GameManager.Instance;
     protected static Player ThePlayer => GM.player.GetComponent<Player>();

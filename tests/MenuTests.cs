@@ -14,7 +14,6 @@ public class MenuTests : GameTest
         Assert.True(AudioManager.Instance.bgAudio.isPlaying);
         var menuImage = UIManager.Instance.panels[0].GetComponent<UI_Main>().player;
         Assert.Equal("LukeJump", menuImage.sprite.name);
-        NoErrors();
     }
 
     [Fact]

@@ -49,8 +49,10 @@ public class RulesTests : GameTest
         Assert.Equal(0, DropOnTheTerminal(0.2f));
         Replay();
         PlayerPrefs.SetInt("Level1-1Pass", 0);
+        Assert.Equal(100, DropOnTheTerminal(-0.4f));
+        Replay();
+        PlayerPrefs.SetInt("Level1-1Pass", 0);
         Assert.Equal(50, DropOnTheTerminal(-1.6f));
-        NoErrors();
     }
 
     [Fact]
