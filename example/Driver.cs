@@ -46,6 +46,14 @@ public static class Driver
 
     private static string F(float f) => f.ToString("0.00", CultureInfo.InvariantCulture);
 
+    /// <summary>Whether a world point is in the camera's view, as the screen lists it.</summary>
+    public static bool InView(Camera camera, Vector3 p)
+    {
+        var min = camera.ViewportToWorldPoint(new Vector3(0, 0, 0));
+        var max = camera.ViewportToWorldPoint(new Vector3(1, 1, 0));
+        return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y;
+    }
+
     public static string Screen()
     {
         var s = new StringBuilder();
@@ -66,11 +74,9 @@ public static class Driver
         var camera = Camera.main;
         if (camera != null)
         {
-            var min = camera.ViewportToWorldPoint(new Vector3(0, 0, 0));
-            var max = camera.ViewportToWorldPoint(new Vector3(1, 1, 0));
             var sprites = Engine.Objects.Where(o => o.activeInHierarchy && !(o.transform is RectTransform))
                 .Select(o => o.GetComponent<SpriteRenderer>()).Where(r => r != null && r.sprite != null && r.color.a > 0.01f)
-                .Where(r => r.transform.position.x >= min.x && r.transform.position.x <= max.x && r.transform.position.y >= min.y && r.transform.position.y <= max.y);
+                .Where(r => InView(camera, r.transform.position));
             s.AppendLine($"world (camera at {F(camera.transform.position.x)}, {F(camera.transform.position.y)}): " + string.Join("; ", sprites.Select(r =>
                 $"{r.name}[{r.sprite.name}] ({F(r.transform.position.x)}, {F(r.transform.position.y)})")));
         }

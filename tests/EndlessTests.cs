@@ -66,13 +66,7 @@ public class EndlessTests : GameTest
         Assert.Equal("Luke", PlayerPrefs.GetString("BestScore_1_Name"));
     }
 
-    private static bool InView(GameObject go)
-    {
-        var min = Camera.main.ViewportToWorldPoint(new Vector3(0, 0, 0));
-        var max = Camera.main.ViewportToWorldPoint(new Vector3(1, 1, 0));
-        var p = go.transform.position;
-        return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y;
-    }
+    private static bool InView(GameObject go) => Driver.InView(Camera.main, go.transform.position);
 
     [Fact]
     public void TheCameraFollowsTheClimbAndAMissedJumpFallsOntoTheFloor()
