@@ -14,18 +14,19 @@ public class CameraFollow : MonoBehaviour
 
     private void Update()
     {
-        GameObject player = MonoSingleton<GameManager>.Instance.player;
+        GameManager gm = MonoSingleton<GameManager>.Instance;
+        GameObject player = gm.player;
         // Between runs the camera stays where the reset put it.
         if (!player.activeInHierarchy)
         {
             groundY = transform.position.y - offsetY;
             return;
         }
-        if (MonoSingleton<GameManager>.Instance.Die)
+        if (gm.Die)
         {
             groundY = player.transform.position.y;
-            MonoSingleton<GameManager>.Instance.floor.SetActive(true);
-            MonoSingleton<GameManager>.Instance.Die = false;
+            gm.floor.SetActive(true);
+            gm.Die = false;
         }
         else if (player.GetComponent<Player>().IsOnTile)
         {
