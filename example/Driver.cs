@@ -21,11 +21,14 @@ public static class Driver
 
     public static Button[] Buttons() => Canvas.GetComponentsInChildren<Button>();
 
-    /// <summary>Presses the open button wired to the handler; the argument picks it by its name or its handed object's.</summary>
+    /// <summary>What tells a button from others on its handler: its handed object, else the sprite it shows, else its name.</summary>
+    private static string Name(Button b) => b.argument != null ? b.argument.name :
+        b.GetComponentsInChildren<Image>().FirstOrDefault(i => i.sprite != null)?.sprite.name ?? b.name;
+
+    /// <summary>Presses the open button wired to the handler; the argument picks it by its name or by <see cref="Name"/>.</summary>
     public static string Click(string handler, string argument = null)
     {
-        var button = Buttons().FirstOrDefault(b => b.Handler == handler &&
-            (argument == null || b.name == argument || (b.argument != null && b.argument.name == argument)));
+        var button = Buttons().FirstOrDefault(b => b.Handler == handler && (argument == null || b.name == argument || Name(b) == argument));
         if (button == null) return "no button " + handler + (argument == null ? "" : " " + argument) + " on the screen";
         button.Press();
         Engine.Frame();
@@ -63,7 +66,7 @@ public static class Driver
             if (!layer.gameObject.activeSelf) continue;
             var texts = layer.GetComponentsInChildren<Text>().Where(t => t.text != string.Empty && t.color.a > 0.01f);
             var line = string.Join(" | ", texts.Select(t => t.name + ": " + t.text.Replace("\r\n", " ").Replace("\n", " ")));
-            var images = layer.GetComponentsInChildren<Image>().Where(i => i.color.a > 0.01f && i.GetComponent<Button>() == null).Select(i => i.name);
+            var images = layer.GetComponentsInChildren<Image>().Where(i => i.color.a > 0.01f && i.GetComponent<Button>() == null).Select(i => i.name + (i.sprite == null ? "" : "[" + i.sprite.name + "]"));
             if (UIManager.Instance.panels.Contains(layer.gameObject))
                 line += (line == string.Empty ? "" : " | ") + "images: " + string.Join(", ", images);
             if (line != string.Empty) s.AppendLine("[" + layer.name + "] " + line);
@@ -80,7 +83,7 @@ public static class Driver
             s.AppendLine($"world (camera at {F(camera.transform.position.x)}, {F(camera.transform.position.y)}): " + string.Join("; ", sprites.Select(r =>
                 $"{r.name}[{r.sprite.name}] ({F(r.transform.position.x)}, {F(r.transform.position.y)})")));
         }
-        s.AppendLine("buttons: " + string.Join(", ", Buttons().Select(b => b.Handler + (Buttons().Count(o => o.Handler == b.Handler) > 1 ? " " + (b.argument ?? b.gameObject).name : ""))));
+        s.AppendLine("buttons: " + string.Join(", ", Buttons().Select(b => b.Handler + (Buttons().Count(o => o.Handler == b.Handler) > 1 ? " " + Name(b) : ""))));
         return s.ToString();
     }
 }

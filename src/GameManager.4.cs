@@ -93,6 +93,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 
         tempH = 0;
         tempHeight = 0;
+        PlayerInitHeight = 0;
         Skill = 0f;
 
         // Resets coin odds to their starting value, so a new run does not carry over a changed

@@ -25,6 +25,7 @@ public class UI_GameOverEndless : MonoBehaviour {
 
     public void OnBtnReplay()
     {
+        MonoSingleton<GameManager>.Instance.SaveData_Endless();
         MonoSingleton<GameManager>.Instance.ResetGame_Endless();
         MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer_Endless();
 

@@ -23,7 +23,7 @@ public class EndlessTests : GameTest
     }
 
     [Fact]
-    public void EndlessScoresHeightHasThreeLivesAndGameOverBackSavesTheTable()
+    public void EndlessScoresHeightHasThreeLivesAndGameOverReplayAndBackSaveTheTable()
     {
         StartEndless();
         Assert.Equal(3, GM.Hp_Endless);
@@ -48,9 +48,11 @@ public class EndlessTests : GameTest
         Assert.Equal(score.ToString(), panel.txtScore.text);
 
         Click("UI_GameOverEndless.OnBtnReplay");
+        Assert.Equal(score, PlayerPrefs.GetInt("BestScore_1"));
         Wait(2);
         Assert.True(Open("InGame"));
-        Assert.True(GM.Score < score);
+        Assert.True(ThePlayer.IsOnTile);
+        Assert.Equal(0, GM.Score);
         Assert.Equal(3, GM.Hp_Endless);
         Assert.Equal(GameState.RUNNING, GM.gameState);
 
@@ -62,8 +64,9 @@ public class EndlessTests : GameTest
         Engine.Frame();
         Assert.True(Open("MainMenu"));
         Assert.Equal(score, PlayerPrefs.GetInt("BestScore"));
-        Assert.Equal(last, PlayerPrefs.GetInt("BestScore_1"));
-        Assert.Equal("Luke", PlayerPrefs.GetString("BestScore_1_Name"));
+        Assert.Equal(score, PlayerPrefs.GetInt("BestScore_1"));
+        Assert.Equal(last, PlayerPrefs.GetInt("BestScore_2"));
+        Assert.Equal("Luke", PlayerPrefs.GetString("BestScore_2_Name"));
     }
 
     private static bool InView(GameObject go) => Driver.InView(Camera.main, go.transform.position);
