@@ -19,6 +19,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     public void ResetGame()
     {
         IsWin = false;
+        isRoundEnded = false;
         Hp = 1;
         Coin = 0;
         // The timer starts at the one-star limit, so star math measures time used against Time_3.
@@ -204,6 +205,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     public void Revive()
     {
         ReviveTimes++;
+        isRoundEnded = false;
         Hp = 1;
         // Reviving hides the floor and raises Die while the continue panel is open.
         floor.SetActive(false);
@@ -285,6 +287,11 @@ public partial class GameManager : MonoSingleton<GameManager>
     }
     public void EndGame()
     {
+        // A round ends once: a later call, such as a fall after the clock has run out, would save
+        // its coins and open the panel again. A revive or a new round lets it end again.
+        if (isRoundEnded)
+            return;
+        isRoundEnded = true;
         if (gameState != GameState.GAMEOVER)
         {
             gameState = GameState.GAMEOVER;

@@ -116,11 +116,15 @@ public partial class GameManager : MonoSingleton<GameManager>
 			Advance.lavaS_MovingHorizontally.weight = 0;
 
 
-			// The item, coin and black hole probabilities are set only at level 1, and every later
-			// level keeps them. IELukUp and IEOpenBlackHole change these same fields for a while.
-			Advance.itemProbability = 0.1f;
-			Advance.coinProbability = 0.25f;
-			Advance.blackHoleProbability = 0.01f;
+			// The item, coin and black hole probabilities are set only as a run starts, while its
+			// first tiles are made, and every later call and level keeps them. IELukUp and
+			// IEOpenBlackHole change these same fields for a while.
+			if (gameState != GameState.RUNNING)
+			{
+				Advance.itemProbability = 0.1f;
+				Advance.coinProbability = 0.25f;
+				Advance.blackHoleProbability = 0.01f;
+			}
 		}
 		if (Level_Endless == 2)
 		{
@@ -640,7 +644,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 			item.GetComponent<UI_Item>().ItemType = itemType;
 			item.GetComponent<UI_Item>().Num = 1;
 		}
-		else if (uiItems.Count < 5)
+		else
 			{
 			bool finded = false;
 			for (int i = 0; i < uiItems.Count; i++)
@@ -652,7 +656,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 					break;
 				}
 			}
-			if (!finded)
+			if (!finded && uiItems.Count < 5)
 			{
 				var item = Instantiate(Resources.Load("ResPrefabs/UIItem"), transform.position, transform.rotation) as GameObject;
 				item.transform.SetParent(uiItemParent);
@@ -697,7 +701,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 			// The target is the top surface of NextTile plus half the player's collider height,
 			// corrected by the collider offset, so the player's feet land on the tile. NextTile is
 			// read again on each loop pass.
-			endJumpingPos = NextTile.transform.position + new Vector3(0, NextTile.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f + player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f - player.GetComponent<BoxCollider2D>().offset.y, 0);
+			endJumpingPos = NextTile.transform.position + new Vector3(0, NextTile.GetComponent<BoxCollider2D>().size.y * NextTile.transform.lossyScale.y * 0.5f + player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f - player.GetComponent<BoxCollider2D>().offset.y, 0);
 			// Horizontal speed is constant, so x reaches the target after exactly NJumpingTime.
 			Velocity0_X = (endJumpingPos.x - startJumpingPos.x) / NJumpingTime;
 			float dy = 0.8f;

@@ -175,6 +175,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     public bool IsTerminalActivated { get => isTerminalActivated; set => isTerminalActivated = value; }
     private bool isWin;
     public bool IsWin { get => isWin; set => isWin = value; }
+    private bool isRoundEnded;
     private bool isLavaMove;
     public bool IsLavaMove { get => isLavaMove; set => isLavaMove = value; }
     /// <summary>

@@ -849,7 +849,7 @@ public class Tile : MonoBehaviour
                         // when the bottom of the player's box is at or above the top of this
                         // tile's box and the player is not rising, so a jump from below passes
                         // through.
-                        if (player.transform.position.y + player.GetComponent<BoxCollider2D>().offset.y - player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().bounds.size.y * 0.5f)
+                        if (player.transform.position.y + player.GetComponent<BoxCollider2D>().offset.y - player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().size.y * transform.lossyScale.y * 0.5f)
                         {
                             // A velocity of exactly zero counts as falling, so a player resting at
                             // the top of a jump still lands.
@@ -873,7 +873,7 @@ public class Tile : MonoBehaviour
                         // if the player is actually touching it (isPlayerStay) and is above its
                         // top; otherwise it is turned off so a tile gliding past cannot catch the
                         // player.
-                        if (player.transform.position.y + player.GetComponent<BoxCollider2D>().offset.y - player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().bounds.size.y * 0.5f)
+                        if (player.transform.position.y + player.GetComponent<BoxCollider2D>().offset.y - player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().size.y * transform.lossyScale.y * 0.5f)
                         {
                             if (isPlayerStay)
                             {
@@ -895,7 +895,7 @@ public class Tile : MonoBehaviour
                     // Same from-above test as for moving tiles, without the IsOnTile split: bottom
                     // of player's box at or above the top of the tile's box, and vertical velocity
                     // zero or downward.
-                    if (player.transform.position.y + player.GetComponent<BoxCollider2D>().offset.y - player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().bounds.size.y * 0.5f)
+                    if (player.transform.position.y + player.GetComponent<BoxCollider2D>().offset.y - player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().size.y * transform.lossyScale.y * 0.5f)
                     {
                         if (player.GetComponent<Rigidbody2D>().velocity.y <= 0)
                         {

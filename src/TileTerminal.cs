@@ -83,7 +83,7 @@ public class TileTerminal : MonoBehaviour {
         if (MonoSingleton<GameManager>.Instance.IsTerminalActivated && !MonoSingleton<GameManager>.Instance.IsNjumping_n)
         {
             if (player.transform.position.y + player.GetComponent<BoxCollider2D>().offset.y - player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f
-                >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().bounds.size.y * 0.5f)
+                >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().size.y * transform.lossyScale.y * 0.5f)
             {
                 if (player.GetComponent<Rigidbody2D>().velocity.y <= 0f)
                 {

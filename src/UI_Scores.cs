@@ -46,8 +46,8 @@ public class UI_Scores : MonoBehaviour
 
     public void UpdateUIScores()
     {
-        // Unlike Start, this refresh never activates icons, so a slot hidden earlier stays hidden
-        // even after it gains a score.
+        // Like Start, this refresh shows the icon of every filled slot, so a slot hidden earlier
+        // shows again once it gains a score.
         for (int i = 0; i < 10; i++)
         {
             string key = "BestScore_" + (i + 1);
@@ -56,6 +56,7 @@ public class UI_Scores : MonoBehaviour
                 break;
             }
 
+            imgIcons[i].gameObject.SetActive(true);
             imgIcons[i].GetComponent<Image>().sprite = SkinManager.Instance.Skins[PlayerPrefs.GetInt(key + "_Icon", 0)].characterHead;
             names[i].text = PlayerPrefs.GetString(key + "_Name", string.Empty);
             scores[i].text = PlayerPrefs.GetInt(key, 0).ToString();

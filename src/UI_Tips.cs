@@ -120,11 +120,13 @@ public class UI_Tips : MonoBehaviour
     }
 
     /// <summary>
-    /// Hides every channel at once and clears all flags, so the next call on any channel is
-    /// accepted. Only the tips text has its alpha zeroed instantly.
+    /// Hides every channel at once, stops their pending closes and clears all flags, so the next
+    /// call on any channel is accepted and shown for its full time. Only the tips text has its
+    /// alpha zeroed instantly.
     /// </summary>
     public void CloseAllTips()
     {
+        StopAllCoroutines();
         txtTips.DOFade(0, 0);
         txtTips.gameObject.SetActive(false);
         isShowingTips = false;

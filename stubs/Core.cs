@@ -146,6 +146,8 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine);
 
+        public void StopAllCoroutines() => Engine.StopCoroutines(this);
+
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             Engine.InvokeRepeating(this, methodName, time, repeatRate);
     }

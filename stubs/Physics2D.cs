@@ -36,6 +36,8 @@ namespace UnityEngine
         {
             get
             {
+                // As in Unity, a disabled collider, or one on an inactive object, has empty bounds.
+                if (!isActiveAndEnabled) return new Bounds(Vector3.zero, Vector3.zero);
                 var s = transform.lossyScale;
                 var c = transform.position + Vector3.Scale(offset, s);
                 return new Bounds(c, new Vector3(size.x * Math.Abs(s.x), size.y * Math.Abs(s.y), 0));

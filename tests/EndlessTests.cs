@@ -212,6 +212,7 @@ public class EndlessTests : GameTest
         var next = GM.NextTile;
         JumpTo(next);
         Assert.Same(next, GM.CurrentTile);
+        Assert.Equal(Consts.CoinProbability_BlackHole, GM.Advance.coinProbability);
 
         Touch(ObjectType.BlackHole, "BlackHole");
         Wait(1);

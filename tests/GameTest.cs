@@ -63,9 +63,12 @@ public abstract class GameTest : IDisposable
     /// Charges and aims a jump, as a finger would, whose arc passes 1.5 units above the target's top
     /// and comes down on its centre; then waits for the landing.
     /// </summary>
-    protected static void JumpTo(GameObject target, Func<bool> landed = null) =>
-        JumpTo(new Vector2(target.transform.position.x, target.GetComponent<BoxCollider2D>().bounds.max.y),
-            landed ?? (() => ThePlayer.IsOnTile && GM.CurrentTile == target));
+    protected static void JumpTo(GameObject target, Func<bool> landed = null)
+    {
+        var box = target.GetComponent<BoxCollider2D>();
+        float top = target.transform.position.y + box.offset.y + box.size.y * target.transform.lossyScale.y / 2;
+        JumpTo(new Vector2(target.transform.position.x, top), landed ?? (() => ThePlayer.IsOnTile && GM.CurrentTile == target));
+    }
 
     /// <summary>The same jump onto a point of the world, until <paramref name="landed"/>.</summary>
     protected static void JumpTo(Vector2 target, Func<bool> landed)

@@ -99,6 +99,12 @@ public class MenuTests : GameTest
         Assert.False(scores.imgIcons[3].gameObject.activeSelf);
         Click("UI_Scores.OnBtnBack");
         Assert.False(Open("Scores"));
+
+        GM.Score = 20;
+        GM.SaveData_Endless();
+        Click("UI_Main.OnBtnScores");
+        Assert.Equal("20", scores.scores[3].text);
+        Assert.True(scores.imgIcons[3].gameObject.activeSelf);
     }
 
     [Fact]

@@ -58,6 +58,14 @@ public class StoryTests : GameTest
         Assert.False(first.activeSelf);
         Assert.Contains(first, GM.tilePool);
         Assert.True(GM.Height > 1);
+
+        // At the top of a jump with the feet just under the next tile's top, the tile stays open.
+        var upper = GM.NextTile;
+        GM.player.transform.position = upper.transform.position + new Vector3(0, 0.7f, 0);
+        GM.player.GetComponent<Rigidbody2D>().velocity = Vector2.zero;
+        Wait(0.2f);
+        Assert.NotSame(upper, GM.CurrentTile);
+        Assert.True(GM.player.transform.position.y < upper.transform.position.y);
     }
 
     [Fact]
@@ -139,8 +147,13 @@ public class StoryTests : GameTest
     {
         PlayerPrefs.SetInt("Coin", 100);
         StartLevel("1-1");
-        Wait(61);
+        GM.Coin = 5;
+        // The clock runs out during a jump off the screen, and the fall then hurts the last life.
+        Wait(GM.TimeLeft - 0.6f);
+        JumpOffTheScreen();
+        Assert.True(ThePlayer.IsDead);
         Assert.True(Open("GameOver"));
+        Assert.Equal(100 + GM.Coin, PlayerPrefs.GetInt("Coin"));
         Assert.Equal("很遗憾，闯关失败……", UIManager.Instance.panels[3].GetComponent<UI_GameOver>().txtGameOver.text);
         Assert.Equal(0, PlayerPrefs.GetInt("Level1-1"));
         int coins = PlayerPrefs.GetInt("Coin");
