@@ -8,7 +8,7 @@ public class BlackHole : MonoBehaviour
 {
     private void Update()
     {
-        if (transform.position.y < MonoSingleton<GameManager>.Instance.player.transform.position.y - 20)
+        if (transform.position.y < GameManager.Instance.player.transform.position.y - 20)
         {
             RecycleBlackHole();
         }
@@ -16,15 +16,15 @@ public class BlackHole : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D collision)
     {
-        if (collision.gameObject == MonoSingleton<GameManager>.Instance.player)
+        if (collision.gameObject == GameManager.Instance.player)
         {
-            MonoSingleton<GameManager>.Instance.OpenBlackHole();
+            GameManager.Instance.OpenBlackHole();
             RecycleBlackHole();
         }
     }
 
     public void RecycleBlackHole()
     {
-        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(gameObject, ObjectType.BlackHole);
+        GameManager.Instance.AddInActiveObjectToPool(gameObject, ObjectType.BlackHole);
     }
 }

@@ -14,7 +14,7 @@ public class CameraFollow : MonoBehaviour
 
     private void Update()
     {
-        GameManager gm = MonoSingleton<GameManager>.Instance;
+        GameManager gm = GameManager.Instance;
         GameObject player = gm.player;
         // Between runs the camera stays where the reset put it.
         if (!player.activeInHierarchy)

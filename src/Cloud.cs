@@ -33,6 +33,6 @@ public class Cloud : MonoBehaviour
     public void RecycleCloud()
     {
         IsMoving = false;
-        MonoSingleton<BGManager>.Instance.AddInActiveObjectToPool(gameObject, BGType.Cloud);
+        BGManager.Instance.AddInActiveObjectToPool(gameObject, BGType.Cloud);
     }
 }

@@ -8,7 +8,7 @@ public class Coin : MonoBehaviour
 {
     private void Update()
     {
-        if (transform.position.y < MonoSingleton<GameManager>.Instance.player.transform.position.y - 20)
+        if (transform.position.y < GameManager.Instance.player.transform.position.y - 20)
         {
             RecycleCoin();
         }
@@ -16,21 +16,21 @@ public class Coin : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D collision)
     {
-        if (collision.gameObject == MonoSingleton<GameManager>.Instance.player)
+        if (collision.gameObject == GameManager.Instance.player)
         {
-            MonoSingleton<GameManager>.Instance.Coin += 1;
-            if (MonoSingleton<GameManager>.Instance.GameMode == GameMode.ENDLESS)
+            GameManager.Instance.Coin += 1;
+            if (GameManager.Instance.GameMode == GameMode.ENDLESS)
             {
-                MonoSingleton<GameManager>.Instance.Score += Consts.Score_Coin;
+                GameManager.Instance.Score += Consts.Score_Coin;
             }
-            MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ShowTips(Consts.PlayerTipsNum_Coin, 1);
-            MonoSingleton<AudioManager>.Instance.PlayAudio_Item(Consts.UICoinPickUp);
+            GameManager.Instance.player.GetComponent<Player>().ShowTips(Consts.PlayerTipsNum_Coin, 1);
+            AudioManager.Instance.PlayAudio_Item(Consts.UICoinPickUp);
             RecycleCoin();
         }
     }
 
     public void RecycleCoin()
     {
-        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Coin);
+        GameManager.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Coin);
     }
 }

@@ -21,8 +21,8 @@ public class Enemy : MonoBehaviour
     private void Update()
     {
         transform.Translate(new Vector2(direction * speed * Time.deltaTime, 0));
-        if (Mathf.Abs(transform.position.x) > MonoSingleton<GameManager>.Instance.RightBorder + 1
-            || transform.position.y < MonoSingleton<GameManager>.Instance.player.transform.position.y - 20)
+        if (Mathf.Abs(transform.position.x) > GameManager.Instance.RightBorder + 1
+            || transform.position.y < GameManager.Instance.player.transform.position.y - 20)
         {
             RecycleEnemy();
         }
@@ -30,6 +30,6 @@ public class Enemy : MonoBehaviour
 
     public void RecycleEnemy()
     {
-        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Enemy);
+        GameManager.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Enemy);
     }
 }

@@ -694,11 +694,11 @@ public partial class GameManager : MonoSingleton<GameManager>
     {
         // If "selectSkin" was never saved, GetInt returns 0 and the first skin is used. A saved
         // index outside Skins throws here.
-        player.GetComponent<SpriteRenderer>().sprite = MonoSingleton<SkinManager>.Instance.Skins[PlayerPrefs.GetInt("selectSkin")].characterIdle0;
+        player.GetComponent<SpriteRenderer>().sprite = SkinManager.Instance.Skins[PlayerPrefs.GetInt("selectSkin")].characterIdle0;
         player.GetComponent<Player>().SkinIDSelected = PlayerPrefs.GetInt("selectSkin");
         // Skill types follow character names. A name not listed keeps the SkillType from before,
         // which is 0 on first use.
-        switch (MonoSingleton<SkinManager>.Instance.Skins[player.GetComponent<Player>().SkinIDSelected].characterName)
+        switch (SkinManager.Instance.Skins[player.GetComponent<Player>().SkinIDSelected].characterName)
         {
             case "Luke":
                 SkillType = 0;

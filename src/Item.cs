@@ -17,7 +17,7 @@ public class Item : MonoBehaviour
 
     private void Update()
     {
-        if (transform.position.y < MonoSingleton<GameManager>.Instance.player.transform.position.y - 20)
+        if (transform.position.y < GameManager.Instance.player.transform.position.y - 20)
         {
             RecycleItem();
         }
@@ -25,11 +25,11 @@ public class Item : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D collision)
     {
-        if (collision.gameObject != MonoSingleton<GameManager>.Instance.player)
+        if (collision.gameObject != GameManager.Instance.player)
         {
             return;
         }
-        GameManager gm = MonoSingleton<GameManager>.Instance;
+        GameManager gm = GameManager.Instance;
         switch (itemType)
         {
             case Consts.PlayerTipsNum_Coin:
@@ -57,7 +57,7 @@ public class Item : MonoBehaviour
             gm.Score += Consts.Score_Item;
         }
         gm.player.GetComponent<Player>().ShowTips(itemType, 1);
-        MonoSingleton<AudioManager>.Instance.PlayAudio_Item(itemType == Consts.PlayerTipsNum_HealDrug ? Consts.UIItemPickUp_Heal : Consts.UIItemPickUp);
+        AudioManager.Instance.PlayAudio_Item(itemType == Consts.PlayerTipsNum_HealDrug ? Consts.UIItemPickUp_Heal : Consts.UIItemPickUp);
         RecycleItem();
     }
 
@@ -65,13 +65,13 @@ public class Item : MonoBehaviour
     {
         if (!shown)
         {
-            MonoSingleton<GameManager>.Instance.ui_Tips.SetTipsText(tip);
+            GameManager.Instance.ui_Tips.SetTipsText(tip);
             shown = true;
         }
     }
 
     public void RecycleItem()
     {
-        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Item);
+        GameManager.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Item);
     }
 }

@@ -12,7 +12,7 @@ public class Jump_Win : MonoBehaviour
 
     private void Update()
     {
-        if (MonoSingleton<GameManager>.Instance.ui_GameOver.gameObject.activeInHierarchy)
+        if (GameManager.Instance.ui_GameOver.gameObject.activeInHierarchy)
         {
             return;
         }

@@ -11,7 +11,7 @@ public class Lava : MonoBehaviour
 
     private void OnEnable()
     {
-        tile = MonoSingleton<GameManager>.Instance.tile_LavaParent;
+        tile = GameManager.Instance.tile_LavaParent;
         offset = transform.position - tile.transform.position;
     }
 
@@ -27,6 +27,6 @@ public class Lava : MonoBehaviour
 
     public void RecycleLava()
     {
-        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Lava);
+        GameManager.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Lava);
     }
 }

@@ -17,13 +17,13 @@ public class LavaMove : MonoBehaviour
 
     private void Update()
     {
-        ActivateLava = MonoSingleton<GameManager>.Instance.GameMode == GameMode.STORY && MonoSingleton<GameManager>.Instance.IsLavaMove;
-        if (ActivateLava && MonoSingleton<GameManager>.Instance.gameState == GameState.RUNNING)
+        ActivateLava = GameManager.Instance.GameMode == GameMode.STORY && GameManager.Instance.IsLavaMove;
+        if (ActivateLava && GameManager.Instance.gameState == GameState.RUNNING)
         {
-            if (!MonoSingleton<GameManager>.Instance.tipsLava)
+            if (!GameManager.Instance.tipsLava)
             {
-                MonoSingleton<GameManager>.Instance.ui_Tips.SetTipsText(Consts.TIPSLava);
-                MonoSingleton<GameManager>.Instance.tipsLava = true;
+                GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSLava);
+                GameManager.Instance.tipsLava = true;
             }
             Timer += Time.deltaTime;
             MoveSpeed += acceleration * Time.deltaTime;

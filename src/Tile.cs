@@ -69,7 +69,7 @@ public class Tile : MonoBehaviour
         // The two game modes share the same type-to-sprite table and differ only in which settings
         // object (Advance or Advance1) gives speed and distance; any other mode sets no sprite and
         // leaves the old values.
-        if(MonoSingleton<GameManager>.Instance.GameMode == 0)
+        if(GameManager.Instance.GameMode == 0)
         {
             switch (tileType)
             {
@@ -104,113 +104,113 @@ public class Tile : MonoBehaviour
                     Sp.sprite = sprites[0];
                     // Speed and Distance are read once on enable; later changes in the settings
                     // reach a tile only when it is reused.
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.grassL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.grassL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.grassL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.grassL_MovingVertically.distance;
                     // StartPos is the centre of the glide, so the tile must already be placed at
                     // its spawn position when it is enabled.
                     StartPos = transform.position;
                     break;
                 case 10:
                     Sp.sprite = sprites[1];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.grassM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.grassM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.grassM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.grassM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 11:
                     Sp.sprite = sprites[0];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.grassL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.grassL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.grassL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.grassL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 12:
                     Sp.sprite = sprites[1];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.grassM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.grassM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.grassM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.grassM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 13:
                     Sp.sprite = sprites[3];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.sandL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.sandL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.sandL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.sandL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 14:
                     Sp.sprite = sprites[4];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.sandM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.sandM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.sandM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.sandM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 15:
                     Sp.sprite = sprites[3];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.sandL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.sandL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.sandL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.sandL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 16:
                     Sp.sprite = sprites[4];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.sandM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.sandM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.sandM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.sandM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 17:
                     Sp.sprite = sprites[6];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.rockL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.rockL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.rockL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.rockL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 18:
                     Sp.sprite = sprites[7];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.rockM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.rockM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.rockM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.rockM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 19:
                     Sp.sprite = sprites[6];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.rockL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.rockL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.rockL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.rockL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 20:
                     Sp.sprite = sprites[7];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.rockM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.rockM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.rockM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.rockM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 21:
                     Sp.sprite = sprites[2];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.grassS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.grassS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.grassS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.grassS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 22:
                     Sp.sprite = sprites[2];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.grassS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.grassS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.grassS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.grassS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 23:
                     Sp.sprite = sprites[5];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.sandS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.sandS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.sandS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.sandS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 24:
                     Sp.sprite = sprites[5];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.sandS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.sandS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.sandS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.sandS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
 
                 case 25:
                     Sp.sprite = sprites[8];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.rockS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.rockS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.rockS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.rockS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 26:
                     Sp.sprite = sprites[8];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.rockS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.rockS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.rockS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.rockS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 27:
@@ -242,74 +242,74 @@ public class Tile : MonoBehaviour
                     break;
                 case 36:
                     Sp.sprite = sprites[9];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.snowL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.snowL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.snowL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.snowL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 37:
                     Sp.sprite = sprites[10];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.snowM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.snowM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.snowM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.snowM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 38:
                     Sp.sprite = sprites[11];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.snowS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.snowS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.snowS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.snowS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 39:
                     Sp.sprite = sprites[9];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.snowL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.snowL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.snowL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.snowL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 40:
                     Sp.sprite = sprites[10];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.snowM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.snowM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.snowM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.snowM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 41:
                     Sp.sprite = sprites[11];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.snowS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.snowS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.snowS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.snowS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 42:
                     Sp.sprite = sprites[12];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.iceL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.iceL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.iceL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.iceL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 43:
                     Sp.sprite = sprites[13];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.iceM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.iceM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.iceM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.iceM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 44:
                     Sp.sprite = sprites[14];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.iceS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.iceS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.iceS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.iceS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 45:
                     Sp.sprite = sprites[12];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.iceL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.iceL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.iceL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.iceL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 46:
                     Sp.sprite = sprites[13];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.iceM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.iceM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.iceM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.iceM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 47:
                     Sp.sprite = sprites[14];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.iceS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.iceS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.iceS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.iceS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 48:
@@ -351,8 +351,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-3.225f, 3.225f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.lavaL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.lavaL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.lavaL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.lavaL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 52:
@@ -362,8 +362,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-2.15f, 2.15f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.lavaM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.lavaM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.lavaM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.lavaM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 53:
@@ -373,8 +373,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-1.075f, 1.075f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.lavaS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.lavaS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance.lavaS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance.lavaS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 54:
@@ -384,8 +384,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-3.225f, 3.225f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.lavaL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.lavaL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.lavaL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.lavaL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 55:
@@ -395,8 +395,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-2.15f, 2.15f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.lavaM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.lavaM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.lavaM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.lavaM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 56:
@@ -406,8 +406,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-1.075f, 1.075f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance.lavaS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance.lavaS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance.lavaS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance.lavaS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 // Unknown types keep the sprite, speed and distance left from the previous use of
@@ -416,7 +416,7 @@ public class Tile : MonoBehaviour
                     break;
             }
         }
-        else if (MonoSingleton<GameManager>.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == 1)
         {
             switch (tileType)
             {
@@ -449,111 +449,111 @@ public class Tile : MonoBehaviour
                     break;
                 case 9:
                     Sp.sprite = sprites[0];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.grassL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.grassL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.grassL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.grassL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 10:
                     Sp.sprite = sprites[1];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.grassM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.grassM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.grassM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.grassM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 11:
                     Sp.sprite = sprites[0];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.grassL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.grassL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.grassL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.grassL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 12:
                     Sp.sprite = sprites[1];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.grassM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.grassM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.grassM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.grassM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 13:
                     Sp.sprite = sprites[3];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.sandL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.sandL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.sandL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.sandL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 14:
                     Sp.sprite = sprites[4];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.sandM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.sandM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.sandM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.sandM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 15:
                     Sp.sprite = sprites[3];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.sandL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.sandL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.sandL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.sandL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 16:
                     Sp.sprite = sprites[4];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.sandM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.sandM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.sandM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.sandM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 17:
                     Sp.sprite = sprites[6];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.rockL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.rockL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.rockL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.rockL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 18:
                     Sp.sprite = sprites[7];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.rockM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.rockM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.rockM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.rockM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 19:
                     Sp.sprite = sprites[6];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.rockL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.rockL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.rockL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.rockL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 20:
                     Sp.sprite = sprites[7];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.rockM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.rockM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.rockM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.rockM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 21:
                     Sp.sprite = sprites[2];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.grassS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.grassS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.grassS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.grassS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 22:
                     Sp.sprite = sprites[2];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.grassS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.grassS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.grassS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.grassS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 23:
                     Sp.sprite = sprites[5];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.sandS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.sandS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.sandS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.sandS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 24:
                     Sp.sprite = sprites[5];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.sandS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.sandS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.sandS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.sandS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
 
                 case 25:
                     Sp.sprite = sprites[8];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.rockS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.rockS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.rockS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.rockS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 26:
                     Sp.sprite = sprites[8];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.rockS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.rockS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.rockS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.rockS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 27:
@@ -585,74 +585,74 @@ public class Tile : MonoBehaviour
                     break;
                 case 36:
                     Sp.sprite = sprites[9];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.snowL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.snowL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.snowL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.snowL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 37:
                     Sp.sprite = sprites[10];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.snowM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.snowM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.snowM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.snowM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 38:
                     Sp.sprite = sprites[11];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.snowS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.snowS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.snowS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.snowS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 39:
                     Sp.sprite = sprites[9];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.snowL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.snowL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.snowL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.snowL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 40:
                     Sp.sprite = sprites[10];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.snowM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.snowM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.snowM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.snowM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 41:
                     Sp.sprite = sprites[11];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.snowS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.snowS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.snowS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.snowS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 42:
                     Sp.sprite = sprites[12];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.iceL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.iceL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.iceL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.iceL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 43:
                     Sp.sprite = sprites[13];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.iceM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.iceM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.iceM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.iceM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 44:
                     Sp.sprite = sprites[14];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.iceS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.iceS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.iceS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.iceS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 45:
                     Sp.sprite = sprites[12];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.iceL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.iceL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.iceL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.iceL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 46:
                     Sp.sprite = sprites[13];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.iceM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.iceM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.iceM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.iceM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 47:
                     Sp.sprite = sprites[14];
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.iceS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.iceS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.iceS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.iceS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 48:
@@ -686,8 +686,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-3.225f, 3.225f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.lavaL_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.lavaL_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.lavaL_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.lavaL_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 52:
@@ -697,8 +697,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-2.15f, 2.15f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.lavaM_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.lavaM_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.lavaM_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.lavaM_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 53:
@@ -708,8 +708,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-1.075f, 1.075f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.lavaS_MovingVertically.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.lavaS_MovingVertically.distance;
+                    Speed = GameManager.Instance.Advance1.lavaS_MovingVertically.speed;
+                    Distance = GameManager.Instance.Advance1.lavaS_MovingVertically.distance;
                     StartPos = transform.position;
                     break;
                 case 54:
@@ -719,8 +719,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-3.225f, 3.225f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.lavaL_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.lavaL_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.lavaL_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.lavaL_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 55:
@@ -730,8 +730,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-2.15f, 2.15f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.lavaM_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.lavaM_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.lavaM_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.lavaM_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 case 56:
@@ -741,8 +741,8 @@ public class Tile : MonoBehaviour
                     {
                         LavaPos.Add(new Vector2(Random.Range(-1.075f, 1.075f), 0));
                     }
-                    Speed = MonoSingleton<GameManager>.Instance.Advance1.lavaS_MovingHorizontally.speed;
-                    Distance = MonoSingleton<GameManager>.Instance.Advance1.lavaS_MovingHorizontally.distance;
+                    Speed = GameManager.Instance.Advance1.lavaS_MovingHorizontally.speed;
+                    Distance = GameManager.Instance.Advance1.lavaS_MovingHorizontally.distance;
                     StartPos = transform.position;
                     break;
                 default:
@@ -773,7 +773,7 @@ public class Tile : MonoBehaviour
         {
             // Movement pauses while the GameManager's IsNjumping flag is set; landing checks use a
             // separate flag below.
-            if (!MonoSingleton<GameManager>.Instance.IsNjumping)
+            if (!GameManager.Instance.IsNjumping)
             {
                 switch (tileType)
                 {
@@ -835,7 +835,7 @@ public class Tile : MonoBehaviour
 
             // Landing checks are skipped while IsNjumping_n is set, leaving the collider in
             // whatever state it had.
-            if (!MonoSingleton<GameManager>.Instance.IsNjumping_n)
+            if (!GameManager.Instance.IsNjumping_n)
             {
                 // Moving tiles (9 to 26, 36 to 47, 51 to 56) use the stricter rule below; every
                 // other type uses only the from-above and falling test.
@@ -983,7 +983,7 @@ public class Tile : MonoBehaviour
         // deactivated.
         yield return new WaitForSeconds(tileDoFadeTime);
         // After this the pool owns the object; Init runs again on its next enable.
-        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Tile);
+        GameManager.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Tile);
     }
     IEnumerator IEStepOnQuicksandTile()
     {
@@ -1004,6 +1004,6 @@ public class Tile : MonoBehaviour
         Sp.DOFade(0, quicksandDoFadeTime2);
         // Pooling happens only after quicksandDoFadeTime2, matching the fade length.
         yield return new WaitForSeconds(quicksandDoFadeTime2);
-        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Tile);
+        GameManager.Instance.AddInActiveObjectToPool(gameObject, ObjectType.Tile);
     }
 }

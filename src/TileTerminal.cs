@@ -56,7 +56,7 @@ public class TileTerminal : MonoBehaviour {
 
         // Every time a terminal is enabled, the terminal is locked and the player's win flag is
         // cleared.
-        MonoSingleton<GameManager>.Instance.IsTerminalActivated = false;
+        GameManager.Instance.IsTerminalActivated = false;
 
         player.GetComponent<Player>().IsGameOver_Win = false;
         isDone_Win = false;
@@ -66,7 +66,7 @@ public class TileTerminal : MonoBehaviour {
     {
         // While locked, the terminal is drawn at half opacity as a cue that it cannot be landed on
         // yet.
-        if (MonoSingleton<GameManager>.Instance.IsTerminalActivated)
+        if (GameManager.Instance.IsTerminalActivated)
         {
             Sp.color = Color.white;
         }
@@ -80,7 +80,7 @@ public class TileTerminal : MonoBehaviour {
     {
         // Acts as a one-way platform: the collider turns on only when the player's bottom edge is
         // at or above the terminal's top edge and the player is falling or still.
-        if (MonoSingleton<GameManager>.Instance.IsTerminalActivated && !MonoSingleton<GameManager>.Instance.IsNjumping_n)
+        if (GameManager.Instance.IsTerminalActivated && !GameManager.Instance.IsNjumping_n)
         {
             if (player.transform.position.y + player.GetComponent<BoxCollider2D>().offset.y - player.GetComponent<BoxCollider2D>().bounds.size.y * 0.5f
                 >= transform.position.y + GetComponent<BoxCollider2D>().offset.y + GetComponent<BoxCollider2D>().size.y * transform.lossyScale.y * 0.5f)
@@ -108,9 +108,9 @@ public class TileTerminal : MonoBehaviour {
     {
         // Only the first contact ends the game; the GAMEOVER check stops repeated hits from paying
         // out again.
-        if (collision.gameObject == player && MonoSingleton<GameManager>.Instance.gameState != GameState.GAMEOVER)
+        if (collision.gameObject == player && GameManager.Instance.gameState != GameState.GAMEOVER)
         {
-            MonoSingleton<GameManager>.Instance.gameState = GameState.GAMEOVER;
+            GameManager.Instance.gameState = GameState.GAMEOVER;
 
             // 该关卡若先前未结算，则通关奖励金币
             if (PlayerPrefs.GetInt(PlayerPrefs.GetString("currentLevel") + "Pass", 0) == 0)
@@ -119,24 +119,24 @@ public class TileTerminal : MonoBehaviour {
                 // of 5, it is 100 coins within 0.5, 90 within 1.0, and 50 beyond that.
                 if (Mathf.Abs(player.transform.position.x - this.transform.position.x) <= 0.5f * GetComponent<BoxCollider2D>().size.x / 5)
                 {
-                    MonoSingleton<GameManager>.Instance.Coin += 100;
-                    MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ShowTips(0, 100);
+                    GameManager.Instance.Coin += 100;
+                    GameManager.Instance.player.GetComponent<Player>().ShowTips(0, 100);
                 }
                 else if (Mathf.Abs(player.transform.position.x - this.transform.position.x) <= 0.5f * GetComponent<BoxCollider2D>().size.x * 2 / 5)
                 {
-                    MonoSingleton<GameManager>.Instance.Coin += 90;
-                    MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ShowTips(0, 90);
+                    GameManager.Instance.Coin += 90;
+                    GameManager.Instance.player.GetComponent<Player>().ShowTips(0, 90);
                 }
                 else
                 {
-                    MonoSingleton<GameManager>.Instance.Coin += 50;
-                    MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ShowTips(0, 50);
+                    GameManager.Instance.Coin += 50;
+                    GameManager.Instance.player.GetComponent<Player>().ShowTips(0, 50);
                 }
 
                 PlayerPrefs.SetInt(PlayerPrefs.GetString("currentLevel") + "Pass", 1);
             }
 
-            MonoSingleton<GameManager>.Instance.IsWin = true;
+            GameManager.Instance.IsWin = true;
             
             // 通关动作
             player.GetComponent<Player>().IsGameOver_Win = true;
@@ -169,14 +169,14 @@ public class TileTerminal : MonoBehaviour {
     /// </summary>
     IEnumerator IEEndGame()
     {
-        MonoSingleton<AudioManager>.Instance.StopBGMusic();
+        AudioManager.Instance.StopBGMusic();
         yield return new WaitForSeconds(0.5f);
 
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("win");
+        AudioManager.Instance.PlayUIAudio("win");
 
         yield return new WaitForSeconds(2f);
 
-        MonoSingleton<GameManager>.Instance.EndGame();
+        GameManager.Instance.EndGame();
     }
 
     /// <summary>
@@ -188,6 +188,6 @@ public class TileTerminal : MonoBehaviour {
         {
             Destroy(gameObject.GetComponent<BoxCollider2D>());
         }
-        MonoSingleton<GameManager>.Instance.AddInActiveObjectToPool(this.gameObject, ObjectType.TileTerminal);
+        GameManager.Instance.AddInActiveObjectToPool(this.gameObject, ObjectType.TileTerminal);
     }
 }

@@ -25,9 +25,9 @@ public class UI_GameOver : MonoBehaviour {
     /// </summary>
     private void OnEnable()
     {
-        MonoSingleton<GameManager>.Instance.ui_Tips.CloseAllTips();
+        GameManager.Instance.ui_Tips.CloseAllTips();
 
-        if (MonoSingleton<GameManager>.Instance.IsWin)
+        if (GameManager.Instance.IsWin)
         {
             // Revive is offered only after a loss; a win shows Confirm instead.
             btnRevive.SetActive(false);
@@ -47,23 +47,23 @@ public class UI_GameOver : MonoBehaviour {
 
             this.UpdateStars();
 
-            MonoSingleton<AudioManager>.Instance.PlayUIAudio("lose");
+            AudioManager.Instance.PlayUIAudio("lose");
         }
 
         // Shows coins earned this run against the saved total under "Coin".
-        txtCoin.text = "+ " + MonoSingleton<GameManager>.Instance.Coin.ToString();
+        txtCoin.text = "+ " + GameManager.Instance.Coin.ToString();
         txtCoin_Total.text = PlayerPrefs.GetInt("Coin", 0).ToString();
     }
 
     public void OnBtnConfirm()
     {
         // The game and player are reset before the fade, while the screen is still visible.
-        MonoSingleton<GameManager>.Instance.ResetGame();
-        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer();
+        GameManager.Instance.ResetGame();
+        GameManager.Instance.player.GetComponent<Player>().ResetPlayer();
 
         StartCoroutine(IEBackToMap());
         
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     /// <summary>
@@ -71,48 +71,48 @@ public class UI_GameOver : MonoBehaviour {
     /// </summary>
     IEnumerator IEBackToMap()
     {
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         yield return new WaitForSeconds(0.8f);
 
-        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.Map, true);
+        UIManager.Instance.OpenPanel(UIPanelType.Map, true);
 
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 
     public void OnBtnRevive()
     {
         // Revive opens the Revive panel only after a loss.
-        if(!MonoSingleton<GameManager>.Instance.IsWin)
+        if(!GameManager.Instance.IsWin)
         {
-            MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.Revive, false);
+            UIManager.Instance.OpenPanel(UIPanelType.Revive, false);
         }
 
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
 
     }
 
     public void OnBtnReplay()
     {
-        MonoSingleton<GameManager>.Instance.ResetGame();
-        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer();
+        GameManager.Instance.ResetGame();
+        GameManager.Instance.player.GetComponent<Player>().ResetPlayer();
 
         // Drops the first five characters of the saved level name to get the id passed to
         // PlayGame, so the saved name must be at least five characters long or Remove throws.
         StartCoroutine(IESelectLevel(PlayerPrefs.GetString("currentLevel").Remove(0, 5)));
 
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     public IEnumerator IESelectLevel(string level)
     {
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         yield return new WaitForSeconds(0.8f);
 
-        MonoSingleton<GameManager>.Instance.PlayGame(level);
-        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.InGame, true);
+        GameManager.Instance.PlayGame(level);
+        UIManager.Instance.OpenPanel(UIPanelType.InGame, true);
 
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 
@@ -122,50 +122,50 @@ public class UI_GameOver : MonoBehaviour {
     public void UpdateStars()
     {
         
-        if(MonoSingleton<GameManager>.Instance.Stars_Score == 1)
+        if(GameManager.Instance.Stars_Score == 1)
         {
             star0_Score.gameObject.SetActive(true);
             star1_Score.gameObject.SetActive(false);
             star2_Score.gameObject.SetActive(false);
         }
-        else if (MonoSingleton<GameManager>.Instance.Stars_Score == 2)
+        else if (GameManager.Instance.Stars_Score == 2)
         {
             star0_Score.gameObject.SetActive(true);
             star1_Score.gameObject.SetActive(true);
             star2_Score.gameObject.SetActive(false);
         }
-        else if (MonoSingleton<GameManager>.Instance.Stars_Score == 3)
+        else if (GameManager.Instance.Stars_Score == 3)
         {
             star0_Score.gameObject.SetActive(true);
             star1_Score.gameObject.SetActive(true);
             star2_Score.gameObject.SetActive(true);
         }
-        else if(MonoSingleton<GameManager>.Instance.Stars_Score == 0)
+        else if(GameManager.Instance.Stars_Score == 0)
         {
             star0_Score.gameObject.SetActive(false);
             star1_Score.gameObject.SetActive(false);
             star2_Score.gameObject.SetActive(false);
         }
 
-        if (MonoSingleton<GameManager>.Instance.Stars_Best == 1)
+        if (GameManager.Instance.Stars_Best == 1)
         {
             star0_Best.gameObject.SetActive(true);
             star1_Best.gameObject.SetActive(false);
             star2_Best.gameObject.SetActive(false);
         }
-        else if (MonoSingleton<GameManager>.Instance.Stars_Best == 2)
+        else if (GameManager.Instance.Stars_Best == 2)
         {
             star0_Best.gameObject.SetActive(true);
             star1_Best.gameObject.SetActive(true);
             star2_Best.gameObject.SetActive(false);
         }
-        else if (MonoSingleton<GameManager>.Instance.Stars_Best == 3)
+        else if (GameManager.Instance.Stars_Best == 3)
         {
             star0_Best.gameObject.SetActive(true);
             star1_Best.gameObject.SetActive(true);
             star2_Best.gameObject.SetActive(true);
         }
-        else if (MonoSingleton<GameManager>.Instance.Stars_Best == 0)
+        else if (GameManager.Instance.Stars_Best == 0)
         {
             star0_Best.gameObject.SetActive(false);
             star1_Best.gameObject.SetActive(false);

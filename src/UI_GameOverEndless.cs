@@ -15,41 +15,41 @@ public class UI_GameOverEndless : MonoBehaviour {
 
     private void OnEnable()
     {
-        MonoSingleton<GameManager>.Instance.ui_Tips.CloseAllTips();
+        GameManager.Instance.ui_Tips.CloseAllTips();
 
         txtBest.text = PlayerPrefs.GetInt("BestScore", 0).ToString();
-        txtScore.text = MonoSingleton<GameManager>.Instance.Score.ToString();
-        txtCoin.text = "+ " + MonoSingleton<GameManager>.Instance.Coin.ToString();
+        txtScore.text = GameManager.Instance.Score.ToString();
+        txtCoin.text = "+ " + GameManager.Instance.Coin.ToString();
         txtCoin_Total.text = PlayerPrefs.GetInt("Coin", 0).ToString();
     }
 
     public void OnBtnReplay()
     {
-        MonoSingleton<GameManager>.Instance.SaveData_Endless();
-        MonoSingleton<GameManager>.Instance.ResetGame_Endless();
-        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer_Endless();
+        GameManager.Instance.SaveData_Endless();
+        GameManager.Instance.ResetGame_Endless();
+        GameManager.Instance.player.GetComponent<Player>().ResetPlayer_Endless();
 
         StartCoroutine(IEReplay());
 
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     IEnumerator IEReplay()
     {
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         yield return new WaitForSeconds(0.8f);
 
-        MonoSingleton<GameManager>.Instance.PlayGame_Endless();
-        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.InGame, true);
+        GameManager.Instance.PlayGame_Endless();
+        UIManager.Instance.OpenPanel(UIPanelType.InGame, true);
 
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 
     public void OnBtnRevive()
     {
-        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.Revive, false);
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        UIManager.Instance.OpenPanel(UIPanelType.Revive, false);
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     /// <summary>
@@ -57,9 +57,9 @@ public class UI_GameOverEndless : MonoBehaviour {
     /// </summary>
     public void OnBtnBack()
     {
-        MonoSingleton<GameManager>.Instance.SaveData_Endless();
+        GameManager.Instance.SaveData_Endless();
         SceneManager.LoadScene(0);
 
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio("btnNormalBack");
     }
 }

@@ -7,14 +7,14 @@ public class UI_Guide : MonoBehaviour {
     /// </summary>
     public void OnBtnReturn()
     {
-        MonoSingleton<UIManager>.Instance.Back();
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+        UIManager.Instance.Back();
+        AudioManager.Instance.PlayUIAudio("btnNormalBack");
     }
 
     public void OnBtnBack()
     {
-        MonoSingleton<UIManager>.Instance.Back();
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+        UIManager.Instance.Back();
+        AudioManager.Instance.PlayUIAudio("btnNormalBack");
     }
 
 }

@@ -59,20 +59,20 @@ public class UI_InGame : MonoBehaviour
     private void OnEnable()
     {
         // The "selectSkin" value indexes Skins directly and throws if it is out of range.
-        txtName.text = MonoSingleton<SkinManager>.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterName;
+        txtName.text = SkinManager.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterName;
 
-        txtCoin.text = MonoSingleton<GameManager>.Instance.Coin.ToString();
+        txtCoin.text = GameManager.Instance.Coin.ToString();
         this.ChangeSkinIcon();
         // GameMode 0 shows the score panel and GameMode 1 shows the time panel; any other value
         // changes neither.
-        if (MonoSingleton<GameManager>.Instance.GameMode == 0)  //生存模式
+        if (GameManager.Instance.GameMode == 0)  //生存模式
         {
             TimePanel.SetActive(false);
             ScorePanel.SetActive(true);
-            txtScore.text = MonoSingleton<GameManager>.Instance.Score.ToString();
+            txtScore.text = GameManager.Instance.Score.ToString();
 
         }
-        else if (MonoSingleton<GameManager>.Instance.GameMode == 1) //闯关模式
+        else if (GameManager.Instance.GameMode == 1) //闯关模式
         {
             TimePanel.SetActive(true);
             ScorePanel.SetActive(false);
@@ -82,30 +82,30 @@ public class UI_InGame : MonoBehaviour
         skillFG.fillAmount = 0;
 
         // The black-hole track overrides the per-map music; maps not listed fall back to BGIngame.
-        if (!MonoSingleton<GameManager>.Instance.InBlackHole)
+        if (!GameManager.Instance.InBlackHole)
         {
-            if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+            if (GameManager.Instance.GameMode == 0)
             {
-                MonoSingleton<AudioManager>.Instance.PlayBGMusic("BGIngame", true);
+                AudioManager.Instance.PlayBGMusic("BGIngame", true);
             }
-            else if (MonoSingleton<GameManager>.Instance.GameMode == 1)
+            else if (GameManager.Instance.GameMode == 1)
             {
-                switch (MonoSingleton<GameManager>.Instance.Map)
+                switch (GameManager.Instance.Map)
                 {
                     case 1:
-                        MonoSingleton<AudioManager>.Instance.PlayBGMusic("BGIngame", true);
+                        AudioManager.Instance.PlayBGMusic("BGIngame", true);
                         break;
                     case 2:
-                        MonoSingleton<AudioManager>.Instance.PlayBGMusic("神前暁 - パティのテーマ", true);
+                        AudioManager.Instance.PlayBGMusic("神前暁 - パティのテーマ", true);
                         break;
                     case 3:
-                        MonoSingleton<AudioManager>.Instance.PlayBGMusic("BGMGameplay", true);
+                        AudioManager.Instance.PlayBGMusic("BGMGameplay", true);
                         break;
                     case 4:
-                        MonoSingleton<AudioManager>.Instance.PlayBGMusic("金子隆博 - Angel Dust", true);
+                        AudioManager.Instance.PlayBGMusic("金子隆博 - Angel Dust", true);
                         break;
                     default:
-                        MonoSingleton<AudioManager>.Instance.PlayBGMusic("BGIngame", true);
+                        AudioManager.Instance.PlayBGMusic("BGIngame", true);
 
                         break;
                 }
@@ -113,9 +113,9 @@ public class UI_InGame : MonoBehaviour
 
             
         }
-        else if (MonoSingleton<GameManager>.Instance.InBlackHole)
+        else if (GameManager.Instance.InBlackHole)
         {
-            MonoSingleton<AudioManager>.Instance.PlayBGMusic("BlackHole - 神前暁 - フンフンフン♪だよ、らき☆すた", true);
+            AudioManager.Instance.PlayBGMusic("BlackHole - 神前暁 - フンフンフン♪だよ、らき☆すた", true);
         }
     }
 
@@ -209,7 +209,7 @@ public class UI_InGame : MonoBehaviour
     public void UpdateHP(int value)
     {
         // Endless mode shows 0 to 3 hearts; level mode uses only the middle heart, for 1 or 0.
-        if (MonoSingleton<GameManager>.Instance.GameMode == 0) //生存模式
+        if (GameManager.Instance.GameMode == 0) //生存模式
         {
             if (value == 1)
             {
@@ -236,7 +236,7 @@ public class UI_InGame : MonoBehaviour
                 hp2.gameObject.SetActive(false);
             }
         }
-        else if (MonoSingleton<GameManager>.Instance.GameMode == 1) //闯关模式
+        else if (GameManager.Instance.GameMode == 1) //闯关模式
         {
             if(value == 1)
             {
@@ -262,17 +262,17 @@ public class UI_InGame : MonoBehaviour
         if (value >= 0.5)
         {
             timeFG.GetComponent<Image>().sprite = timeFGImages[0];
-            MonoSingleton<AudioManager>.Instance.bgAudio.pitch = 1;
+            AudioManager.Instance.bgAudio.pitch = 1;
         }
         else if (value >= 0.25)
         {
             timeFG.GetComponent<Image>().sprite = timeFGImages[1];
-            MonoSingleton<AudioManager>.Instance.bgAudio.pitch = 1.2f;
+            AudioManager.Instance.bgAudio.pitch = 1.2f;
         }
         else
         {
             timeFG.GetComponent<Image>().sprite = timeFGImages[2];
-            MonoSingleton<AudioManager>.Instance.bgAudio.pitch = 1.4f;
+            AudioManager.Instance.bgAudio.pitch = 1.4f;
         }
     }
 
@@ -324,54 +324,54 @@ public class UI_InGame : MonoBehaviour
     /// </summary>
     public void ChangeSkinIcon()
     {
-        imgIconInGame.GetComponent<Image>().sprite = MonoSingleton<SkinManager>.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterHead;
-        imgIconPause.GetComponent<Image>().sprite = MonoSingleton<SkinManager>.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterHead;
+        imgIconInGame.GetComponent<Image>().sprite = SkinManager.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterHead;
+        imgIconPause.GetComponent<Image>().sprite = SkinManager.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterHead;
     }
 
     public void OnBtnPause()
     {
-        MonoSingleton<UIManager>.Instance.OpenPanel(UIPanelType.Pause, false);
-        MonoSingleton<GameManager>.Instance.gameState = GameState.PAUSED;
+        UIManager.Instance.OpenPanel(UIPanelType.Pause, false);
+        GameManager.Instance.gameState = GameState.PAUSED;
         // Setting the time scale to 0 freezes WaitForSeconds coroutines and physics; the music is
         // paused on its own.
         Time.timeScale = 0;
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
 
-        MonoSingleton<AudioManager>.Instance.bgAudio.Pause();
+        AudioManager.Instance.bgAudio.Pause();
     }
 
     public void OnBtnSkill()
     {
         // A skill is allowed only while standing on a tile and not during a multi-jump.
-        if (player.GetComponent<Player>().IsOnTile && !MonoSingleton<GameManager>.Instance.IsNjumping)
+        if (player.GetComponent<Player>().IsOnTile && !GameManager.Instance.IsNjumping)
         {
-            MonoSingleton<GameManager>.Instance.ui_InGame.skillBtn.SetActive(false);
+            GameManager.Instance.ui_InGame.skillBtn.SetActive(false);
             player.GetComponent<Player>().Effects_Skill_On();
 
-            switch (MonoSingleton<GameManager>.Instance.SkillType)
+            switch (GameManager.Instance.SkillType)
             {
                 case 0:
-                    MonoSingleton<GameManager>.Instance.NJump(10);
-                    MonoSingleton<GameManager>.Instance.ui_Tips.SetSkillText("技能效果: 十连跳！");
+                    GameManager.Instance.NJump(10);
+                    GameManager.Instance.ui_Tips.SetSkillText("技能效果: 十连跳！");
                     break;
                 case 1:
-                    MonoSingleton<GameManager>.Instance.LukUp(20);
-                    MonoSingleton<GameManager>.Instance.ui_Tips.SetSkillText("技能效果: 物品掉率提升中↑");
+                    GameManager.Instance.LukUp(20);
+                    GameManager.Instance.ui_Tips.SetSkillText("技能效果: 物品掉率提升中↑");
                     break;
                 case 2:
-                    MonoSingleton<GameManager>.Instance.OpenBlackHole();
-                    MonoSingleton<GameManager>.Instance.ui_Tips.SetSkillText("技能效果: 打开逆世界随意门！");
+                    GameManager.Instance.OpenBlackHole();
+                    GameManager.Instance.ui_Tips.SetSkillText("技能效果: 打开逆世界随意门！");
                     break;
                 case 3:
-                    MonoSingleton<GameManager>.Instance.DoubleCoins();
-                    MonoSingleton<GameManager>.Instance.ui_Tips.SetSkillText("技能效果: 双倍金币↑");
+                    GameManager.Instance.DoubleCoins();
+                    GameManager.Instance.ui_Tips.SetSkillText("技能效果: 双倍金币↑");
                     break;
                 default:
                     break;
             }
             // Using a skill removes 20 from SkillingTime and empties the skill gauge.
             player.GetComponent<Player>().SkillingTime -= 20f;
-            MonoSingleton<GameManager>.Instance.Skill = 0f;
+            GameManager.Instance.Skill = 0f;
 
         }
     }

@@ -91,27 +91,27 @@ public class UI_Item : MonoBehaviour
     {
         // Items use the same condition as skills: on a tile and not multi-jumping. Otherwise the
         // click does nothing and the count is kept.
-        if (MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().IsOnTile
-            && !MonoSingleton<GameManager>.Instance.IsNjumping)
+        if (GameManager.Instance.player.GetComponent<Player>().IsOnTile
+            && !GameManager.Instance.IsNjumping)
         {
             switch (itemType)
             {
                 case 1:
                     // Heal(999) is used as a full heal, to match the "恢复满血状态" tip.
-                    MonoSingleton<GameManager>.Instance.Heal(999);
-                    MonoSingleton<GameManager>.Instance.ui_Tips.SetItemText("恢复满血状态！");
+                    GameManager.Instance.Heal(999);
+                    GameManager.Instance.ui_Tips.SetItemText("恢复满血状态！");
                     break;
                 case 2:
-                    MonoSingleton<GameManager>.Instance.NJump(3);
-                    MonoSingleton<GameManager>.Instance.ui_Tips.SetItemText("三连跳！");
+                    GameManager.Instance.NJump(3);
+                    GameManager.Instance.ui_Tips.SetItemText("三连跳！");
                     break;
                 case 3:
-                    MonoSingleton<GameManager>.Instance.NJump(5);
-                    MonoSingleton<GameManager>.Instance.ui_Tips.SetItemText("五连跳！");
+                    GameManager.Instance.NJump(5);
+                    GameManager.Instance.ui_Tips.SetItemText("五连跳！");
                     break;
                 case 4:
-                    MonoSingleton<GameManager>.Instance.NJump(10);
-                    MonoSingleton<GameManager>.Instance.ui_Tips.SetItemText("十连跳！");
+                    GameManager.Instance.NJump(10);
+                    GameManager.Instance.ui_Tips.SetItemText("十连跳！");
                     break;
                 default:
                     break;

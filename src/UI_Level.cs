@@ -8,7 +8,7 @@ public class UI_Level : MonoBehaviour
     public void OnBtnLevel()
     {
         PlayerPrefs.SetString("currentLevel", "Level" + gameObject.name);
-        StartCoroutine(MonoSingleton<GameManager>.Instance.ui_GameOver.IESelectLevel(gameObject.name));
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        StartCoroutine(GameManager.Instance.ui_GameOver.IESelectLevel(gameObject.name));
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 }

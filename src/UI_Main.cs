@@ -16,7 +16,7 @@ public class UI_Main : MonoBehaviour
 
     void OnEnable()
     {
-        MonoSingleton<AudioManager>.Instance.PlayBGMusic("main", true);
+        AudioManager.Instance.PlayBGMusic("main", true);
     }
 
     // Use this for initialization
@@ -28,23 +28,23 @@ public class UI_Main : MonoBehaviour
     public void OnBtnPlay()
     {      
         /*初始化闯关模式*/
-        MonoSingleton<GameManager>.Instance.GameMode = 1;
+        GameManager.Instance.GameMode = 1;
         // GameMode must be set before the coroutine starts, because the map and later screens
         // branch on it.
         StartCoroutine(IEPlay());
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     IEnumerator IEPlay()
     {
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         // The 0.8 second wait lets the fade cover the screen before the panel switch, so the swap
         // is never seen. The same wait is used in every transition in these menus.
         yield return new WaitForSeconds(0.8f);     
         // The panel is opened only after the screen is covered. Moving this above the wait would
         // show the switch.
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.MAP, true);
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UIManager.Instance.OpenPanel((int)PANELID.MAP, true);
+        UI_ScreenGradient.Instance.EndScreenGradient();
         // This trailing wait only holds the coroutine until the fade-out ends. Nothing runs after
         // it.
         yield return new WaitForSeconds(0.8f);
@@ -53,47 +53,47 @@ public class UI_Main : MonoBehaviour
     public void OnBtnPlay_Endless()
     {
         /*初始化无尽模式*/
-        MonoSingleton<GameManager>.Instance.GameMode = 0;
+        GameManager.Instance.GameMode = 0;
         // The endless state is reset before the fade starts, so the run is clean when
         // PlayGame_Endless runs 0.8 seconds later.
-        MonoSingleton<GameManager>.Instance.ResetGame_Endless();
+        GameManager.Instance.ResetGame_Endless();
         StartCoroutine(IEPlay_Endless());
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     IEnumerator IEPlay_Endless()
     {
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         yield return new WaitForSeconds(0.8f);
         // The game starts while the screen is still covered. The gaming panel then opens over it.
-        MonoSingleton<GameManager>.Instance.PlayGame_Endless();
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.GAMING, true);
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        GameManager.Instance.PlayGame_Endless();
+        UIManager.Instance.OpenPanel((int)PANELID.GAMING, true);
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 
     public void OnBtnGuide()
     {
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.GUIDE, false);
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        UIManager.Instance.OpenPanel((int)PANELID.GUIDE, false);
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     public void OnBtnStore()
     {
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.STORE, false);
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        UIManager.Instance.OpenPanel((int)PANELID.STORE, false);
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     public void OnBtnScores()
     {
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.SCORE, false);
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        UIManager.Instance.OpenPanel((int)PANELID.SCORE, false);
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     public void OnBtnSettings()
     {
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.SETTING, false);
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        UIManager.Instance.OpenPanel((int)PANELID.SETTING, false);
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     public void ChangeSkin()
@@ -101,6 +101,6 @@ public class UI_Main : MonoBehaviour
         // The saved "selectSkin" index, default 0, must be within the Skins list or this throws.
         // Stars, UI_Pause and this menu all read the same key, so a skin change only shows here
         // once this method is called again.
-        player.GetComponent<Image>().sprite = MonoSingleton<SkinManager>.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterJump;
+        player.GetComponent<Image>().sprite = SkinManager.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterJump;
     }
 }

@@ -17,7 +17,7 @@ public class UI_Map : MonoBehaviour
     void OnEnable()
     {
         // Stars are recounted on every open, so returning from a level shows its new stars.
-        MonoSingleton<AudioManager>.Instance.PlayBGMusic("map", true);
+        AudioManager.Instance.PlayBGMusic("map", true);
         /*调用刷新全部关卡将获得的星星数量*/
         RefreshTotalStarsNum();
     }
@@ -70,15 +70,15 @@ public class UI_Map : MonoBehaviour
     public void OnBtnReturn()
     {
         StartCoroutine(IEReturn());
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio("btnNormalBack");
     }
 
     IEnumerator IEReturn()
     {    
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();    
+        UI_ScreenGradient.Instance.StartScreenGradient();    
         yield return new WaitForSeconds(0.8f);
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.MAINMENU, true);
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UIManager.Instance.OpenPanel((int)PANELID.MAINMENU, true);
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 

@@ -24,14 +24,14 @@ public class UI_Pause : MonoBehaviour
     public void OnEnable()
     {
         /*玩家名称*/
-        txtName.text = MonoSingleton<SkinManager>.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterName;
+        txtName.text = SkinManager.Instance.Skins[PlayerPrefs.GetInt("selectSkin", 0)].characterName;
         /*玩家金币*/
-        txtCoin.text = MonoSingleton<GameManager>.Instance.Coin.ToString();
+        txtCoin.text = GameManager.Instance.Coin.ToString();
         /*玩家最终得分*/
-        txtScore.text = MonoSingleton<GameManager>.Instance.Score.ToString();
+        txtScore.text = GameManager.Instance.Score.ToString();
 
         /*无尽模式*/
-        if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == 0)
         {
             /*刷新时间界面*/
             TimePanel.SetActive(false);
@@ -39,7 +39,7 @@ public class UI_Pause : MonoBehaviour
             ScorePanel.SetActive(true);
         }
         /*闯关模式*/
-        else if (MonoSingleton<GameManager>.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == 1)
         {
             /*刷新时间界面*/
             TimePanel.SetActive(true);
@@ -47,7 +47,7 @@ public class UI_Pause : MonoBehaviour
             ScorePanel.SetActive(false);
 
             /*设置玩家HP*/
-            if (MonoSingleton<GameManager>.Instance.Hp == 1)
+            if (GameManager.Instance.Hp == 1)
             {
                 // In level mode only the hp1 icon is used for one life. Other Hp values leave the
                 // icons as they were.
@@ -55,23 +55,23 @@ public class UI_Pause : MonoBehaviour
                 hp1.gameObject.SetActive(true);
                 hp2.gameObject.SetActive(false);
             }
-            else if (MonoSingleton<GameManager>.Instance.Hp == 0)
+            else if (GameManager.Instance.Hp == 0)
             {
                 hp0.gameObject.SetActive(false);
                 hp1.gameObject.SetActive(false);
                 hp2.gameObject.SetActive(false);
             }
             /*设置剩余时间*/
-            txtTime.text = Mathf.Ceil(MonoSingleton<GameManager>.Instance.TimeLeft).ToString();
+            txtTime.text = Mathf.Ceil(GameManager.Instance.TimeLeft).ToString();
             // TimeLeftPrg is used as a 0..1 fill. For example, 0.6 gives sprite 0, 0.3 gives
             // sprite 1 and 0.1 gives sprite 2. The array needs at least three sprites.
-            timeFG.fillAmount = MonoSingleton<GameManager>.Instance.TimeLeftPrg;
+            timeFG.fillAmount = GameManager.Instance.TimeLeftPrg;
             /*根据剩余时间灰度值来切换颜色*/
-            if (MonoSingleton<GameManager>.Instance.TimeLeftPrg >= 0.5f)
+            if (GameManager.Instance.TimeLeftPrg >= 0.5f)
             {
                 timeFG.GetComponent<Image>().sprite = timeFGImages[0];
             }
-            else if (MonoSingleton<GameManager>.Instance.TimeLeftPrg >= 0.25f)
+            else if (GameManager.Instance.TimeLeftPrg >= 0.25f)
             {
                 timeFG.GetComponent<Image>().sprite = timeFGImages[1];
             }
@@ -88,15 +88,15 @@ public class UI_Pause : MonoBehaviour
     public void OnBtnReturn()
     {
         /*恢复游戏*/
-        MonoSingleton<GameManager>.Instance.gameState = GameState.RUNNING;
+        GameManager.Instance.gameState = GameState.RUNNING;
         /*恢复时间*/
         Time.timeScale = 1;
         /*返回*/
-        MonoSingleton<UIManager>.Instance.Back();
+        UIManager.Instance.Back();
         /*播放音效*/
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio("btnNormalBack");
         /*开启背景音乐*/
-        MonoSingleton<AudioManager>.Instance.bgAudio.Play();
+        AudioManager.Instance.bgAudio.Play();
     }
 
     /// <summary>
@@ -108,65 +108,65 @@ public class UI_Pause : MonoBehaviour
         Time.timeScale = 1;
         // Marking the run as over before the restart keeps gameplay from advancing during the 0.8
         // second fade once timeScale is back to 1.
-        if (MonoSingleton<GameManager>.Instance.gameState != GameState.GAMEOVER)
+        if (GameManager.Instance.gameState != GameState.GAMEOVER)
         {
-            MonoSingleton<GameManager>.Instance.gameState = GameState.GAMEOVER;
+            GameManager.Instance.gameState = GameState.GAMEOVER;
         }
 
         /*停止背景音乐*/
-        MonoSingleton<AudioManager>.Instance.StopBGMusic();
+        AudioManager.Instance.StopBGMusic();
 
-        if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == 0)
         {
             StartCoroutine(IEEndlessMode());
         }
-        else if (MonoSingleton<GameManager>.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == 1)
         {
             // This drops the first five characters of the saved level key, so "Level3" gives "3".
             // A stored value shorter than five characters makes Remove throw.
             StartCoroutine(IESelectLevel(PlayerPrefs.GetString("currentLevel").Remove(0, 5)));
         }
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     IEnumerator IESelectLevel(string level)
     {
         /*开始屏幕渐变*/
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         // The reset and restart happen only while the screen is covered.
         yield return new WaitForSeconds(0.8f);
         /*返回并删除当前UI界面*/
-        MonoSingleton<UIManager>.Instance.Back();
+        UIManager.Instance.Back();
         /*重置游戏事物至初始状态*/
-        MonoSingleton<GameManager>.Instance.ResetGame();
+        GameManager.Instance.ResetGame();
         /*重置游戏角色至初始状态*/
-        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer();
+        GameManager.Instance.player.GetComponent<Player>().ResetPlayer();
         /*开始游戏*/
-        MonoSingleton<GameManager>.Instance.PlayGame(level);
+        GameManager.Instance.PlayGame(level);
         /*打开游戏主界面*/
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.GAMING, true);
+        UIManager.Instance.OpenPanel((int)PANELID.GAMING, true);
         /*结束屏幕渐变*/
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 
     IEnumerator IEEndlessMode()
     {
         /*开始屏幕渐变*/
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         yield return new WaitForSeconds(0.8f);
         /*返回并删除当前UI界面*/
-        MonoSingleton<UIManager>.Instance.Back();
+        UIManager.Instance.Back();
         /*重置游戏事物至初始状态*/
-        MonoSingleton<GameManager>.Instance.ResetGame_Endless();
+        GameManager.Instance.ResetGame_Endless();
         /*重置游戏角色至初始状态*/
-        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer_Endless();
+        GameManager.Instance.player.GetComponent<Player>().ResetPlayer_Endless();
         /*开始游戏*/
-        MonoSingleton<GameManager>.Instance.PlayGame_Endless();
+        GameManager.Instance.PlayGame_Endless();
         /*打开游戏主界面*/
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.GAMING, true);
+        UIManager.Instance.OpenPanel((int)PANELID.GAMING, true);
         /*结束屏幕渐变*/
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 
@@ -179,61 +179,61 @@ public class UI_Pause : MonoBehaviour
         Time.timeScale = 1;
         // Time resumes above, so without the game-over state the run would continue behind the
         // fade.
-        if (MonoSingleton<GameManager>.Instance.gameState != GameState.GAMEOVER)
+        if (GameManager.Instance.gameState != GameState.GAMEOVER)
         {
-            MonoSingleton<GameManager>.Instance.gameState = GameState.GAMEOVER;
+            GameManager.Instance.gameState = GameState.GAMEOVER;
         }
         /*无尽模式*/
-        if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == 0)
         {
             /*重置游戏事物至初始状态*/
-            MonoSingleton<GameManager>.Instance.ResetGame_Endless();
+            GameManager.Instance.ResetGame_Endless();
             /*重置游戏角色至初始状态*/
-            MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer_Endless();
+            GameManager.Instance.player.GetComponent<Player>().ResetPlayer_Endless();
 
             StartCoroutine(IEBackToMainMenu());
         }
         /*闯关模式*/
-        else if (MonoSingleton<GameManager>.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == 1)
         {
             /*重置游戏事物至初始状态*/
-            MonoSingleton<GameManager>.Instance.ResetGame();
+            GameManager.Instance.ResetGame();
             /*重置游戏角色至初始状态*/
-            MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().ResetPlayer();
+            GameManager.Instance.player.GetComponent<Player>().ResetPlayer();
             StartCoroutine(IEBackToMap());
         }
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio("btnNormal");
     }
 
     IEnumerator IEBackToMap()
     {
         /*开始屏幕渐变*/
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         yield return new WaitForSeconds(0.8f);
         /*返回并删除当前UI界面*/
-        MonoSingleton<UIManager>.Instance.Back();
+        UIManager.Instance.Back();
         /*销毁Tips面板*/
-        MonoSingleton<GameManager>.Instance.ui_Tips.CloseAllTips();
+        GameManager.Instance.ui_Tips.CloseAllTips();
         /*打开关卡选择界面*/
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.MAP, true);
+        UIManager.Instance.OpenPanel((int)PANELID.MAP, true);
         /*结束屏幕渐变*/
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 
     IEnumerator IEBackToMainMenu()
     {
         /*开始屏幕渐变*/
-        MonoSingleton<UI_ScreenGradient>.Instance.StartScreenGradient();
+        UI_ScreenGradient.Instance.StartScreenGradient();
         yield return new WaitForSeconds(0.8f);
         /*返回并删除当前UI界面*/
-        MonoSingleton<UIManager>.Instance.Back();
+        UIManager.Instance.Back();
         /*销毁Tips面板*/
-        MonoSingleton<GameManager>.Instance.ui_Tips.CloseAllTips();
+        GameManager.Instance.ui_Tips.CloseAllTips();
         /*打开主界面*/
-        MonoSingleton<UIManager>.Instance.OpenPanel((int)PANELID.MAINMENU, true);
+        UIManager.Instance.OpenPanel((int)PANELID.MAINMENU, true);
         /*结束屏幕渐变*/
-        MonoSingleton<UI_ScreenGradient>.Instance.EndScreenGradient();
+        UI_ScreenGradient.Instance.EndScreenGradient();
         yield return new WaitForSeconds(0.8f);
     }
 
@@ -251,7 +251,7 @@ public class UI_Pause : MonoBehaviour
     {
         // Endless mode shows up to three life icons, while level mode uses only hp1. A value
         // outside those handled leaves the icons unchanged.
-        if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == 0)
         {
             if (value == 1)
             {
@@ -278,7 +278,7 @@ public class UI_Pause : MonoBehaviour
                 hp2.gameObject.SetActive(false);
             }
         }
-        else if (MonoSingleton<GameManager>.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == 1)
         {
             if (value == 1)
             {

@@ -62,14 +62,14 @@ public class UI_Revive : MonoBehaviour {
     void OnEnable()
     {
         // Only modes 0 and 1 are handled. Any other mode leaves the texts as they were.
-        if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == 0)
         {
-            if (MonoSingleton<GameManager>.Instance.ReviveTimes < 3)
+            if (GameManager.Instance.ReviveTimes < 3)
             {
                 txtReviveUp.gameObject.SetActive(true);
                 txtReviveDown.gameObject.SetActive(true);
 
-                switch (MonoSingleton<GameManager>.Instance.ReviveTimes)
+                switch (GameManager.Instance.ReviveTimes)
                 {
                     case 0: reviveCosts = 10; break;
                     case 1: reviveCosts = 20; break;
@@ -87,18 +87,18 @@ public class UI_Revive : MonoBehaviour {
                 txtReviveCosts.text = "很抱歉，您最多只可复活3次。";
             }
         }
-        else if(MonoSingleton<GameManager>.Instance.GameMode == 1)
+        else if(GameManager.Instance.GameMode == 1)
         {
             /*复活次数没超过且总时间没超过*/
-            if (MonoSingleton<GameManager>.Instance.ReviveTimes < 3)
+            if (GameManager.Instance.ReviveTimes < 3)
             {
                 // Level mode also needs time left, and OnBtnConfirm repeats the same condition.
-                if (MonoSingleton<GameManager>.Instance.TimeLeft > 0)
+                if (GameManager.Instance.TimeLeft > 0)
                 {
                     txtReviveUp.gameObject.SetActive(true);
                     txtReviveDown.gameObject.SetActive(true);
                    
-                    switch (MonoSingleton<GameManager>.Instance.ReviveTimes)
+                    switch (GameManager.Instance.ReviveTimes)
                     {
                         case 0: reviveCosts = 10; break;
                         case 1: reviveCosts = 20; break;
@@ -130,8 +130,8 @@ public class UI_Revive : MonoBehaviour {
     {
         // The checks are repeated here so that pressing confirm on a screen showing no offer only
         // closes it.
-        if ((MonoSingleton<GameManager>.Instance.GameMode == 1 && MonoSingleton<GameManager>.Instance.ReviveTimes < 3 && MonoSingleton<GameManager>.Instance.TimeLeft > 0) ||
-            (MonoSingleton<GameManager>.Instance.GameMode == 0 && MonoSingleton<GameManager>.Instance.ReviveTimes < 3))
+        if ((GameManager.Instance.GameMode == 1 && GameManager.Instance.ReviveTimes < 3 && GameManager.Instance.TimeLeft > 0) ||
+            (GameManager.Instance.GameMode == 0 && GameManager.Instance.ReviveTimes < 3))
         {
             /*金币大于等于付费，复活*/
             if (reviveCosts <= PlayerPrefs.GetInt("Coin", 0))
@@ -141,7 +141,7 @@ public class UI_Revive : MonoBehaviour {
                 PlayerPrefs.SetInt("Coin", PlayerPrefs.GetInt("Coin", 0) - reviveCosts);
 
                 /*本局称称得到的金币数清零重新计算*/
-                MonoSingleton<GameManager>.Instance.Coin = 0;
+                GameManager.Instance.Coin = 0;
 
                 // The tip fade is reset before closing, so a half-faded message does not show the
                 // next time the screen opens.
@@ -150,26 +150,26 @@ public class UI_Revive : MonoBehaviour {
                 fading = false;
                 txtReviveTips.gameObject.SetActive(false);
                 /*返回并删除当前UI界面*/
-                MonoSingleton<UIManager>.Instance.Back();
-                MonoSingleton<AudioManager>.Instance.PlayAudio_Item("coins_pay");
+                UIManager.Instance.Back();
+                AudioManager.Instance.PlayAudio_Item("coins_pay");
                 /*进行复活*/
-                if (MonoSingleton<GameManager>.Instance.GameMode == 0)
+                if (GameManager.Instance.GameMode == 0)
                 {
-                    MonoSingleton<GameManager>.Instance.Revive_Endless();
+                    GameManager.Instance.Revive_Endless();
                 }
-                else if (MonoSingleton<GameManager>.Instance.GameMode == 1)
+                else if (GameManager.Instance.GameMode == 1)
                 {
-                    MonoSingleton<GameManager>.Instance.Revive();
+                    GameManager.Instance.Revive();
                 }
                 
-                MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().RevivePlayer();
+                GameManager.Instance.player.GetComponent<Player>().RevivePlayer();
 
                 // Lava is moved to a fixed spot and reset only when it is active, so the revived
                 // player is not caught right away.
-                if(MonoSingleton<GameManager>.Instance.lavaMove.GetComponent<LavaMove>().ActivateLava)
+                if(GameManager.Instance.lavaMove.GetComponent<LavaMove>().ActivateLava)
                 {
-                    MonoSingleton<GameManager>.Instance.lavaMove.transform.position = new Vector3(0, -45, 0);
-                    MonoSingleton<GameManager>.Instance.ResetLava_Revive();
+                    GameManager.Instance.lavaMove.transform.position = new Vector3(0, -45, 0);
+                    GameManager.Instance.ResetLava_Revive();
                 }
             }
             /*余额不足*/
@@ -178,7 +178,7 @@ public class UI_Revive : MonoBehaviour {
                 tipContent = "很抱歉，您的余额不足...";
                 // The message is shown on the next Update, which also restarts the fade.
                 isTipping = true;
-                MonoSingleton<AudioManager>.Instance.PlayUIAudio("ui_fail");
+                AudioManager.Instance.PlayUIAudio("ui_fail");
             }
         }
         else
@@ -197,7 +197,7 @@ public class UI_Revive : MonoBehaviour {
         fading = false;
         txtReviveTips.gameObject.SetActive(false);
         //返回并删除当前UI界面
-        MonoSingleton<UIManager>.Instance.Back();
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+        UIManager.Instance.Back();
+        AudioManager.Instance.PlayUIAudio("btnNormalBack");
     }
 }

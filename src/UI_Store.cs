@@ -91,15 +91,15 @@ public class UI_Store : MonoBehaviour
     private void RefreshSkinList()
     {
         // skinItems and skinCoins must hold at least as many entries as Skins, in the same order.
-        for (int i = 0; i < MonoSingleton<SkinManager>.Instance.Skins.Count; i++)
+        for (int i = 0; i < SkinManager.Instance.Skins.Count; i++)
         {
-            skinItems[i].transform.Find("imgCharacter").GetComponent<Image>().sprite = MonoSingleton<SkinManager>.Instance.Skins[i].characterJump;
+            skinItems[i].transform.Find("imgCharacter").GetComponent<Image>().sprite = SkinManager.Instance.Skins[i].characterJump;
             // The price badge shows only when the skin's key is not 1 (not bought) and
             // isDefaultLock is not set.
-            if (PlayerPrefs.GetInt("isSkin" + i + "UnLocked", 0) == 0 && !MonoSingleton<SkinManager>.Instance.Skins[i].isDefaultLock)
+            if (PlayerPrefs.GetInt("isSkin" + i + "UnLocked", 0) == 0 && !SkinManager.Instance.Skins[i].isDefaultLock)
             {
                 skinCoins[i].SetActive(true);
-                skinCoins[i].transform.Find("txtCoin").GetComponent<Text>().text = MonoSingleton<SkinManager>.Instance.Skins[i].price.ToString();
+                skinCoins[i].transform.Find("txtCoin").GetComponent<Text>().text = SkinManager.Instance.Skins[i].price.ToString();
             }
             else
             {
@@ -124,9 +124,9 @@ public class UI_Store : MonoBehaviour
         }
 
         skinIDSelected = int.Parse(id.name);
-        SkinManager.Skin skin = MonoSingleton<SkinManager>.Instance.Skins[skinIDSelected];
+        SkinManager.Skin skin = SkinManager.Instance.Skins[skinIDSelected];
         // An unlisted name leaves the previous tipContent, and that text is shown again.
-        switch (MonoSingleton<SkinManager>.Instance.Skins[skinIDSelected].characterName)
+        switch (SkinManager.Instance.Skins[skinIDSelected].characterName)
         {
             case "Luke":
                 tipContent = "Luke，人物技能为“十连跳”。";
@@ -157,12 +157,12 @@ public class UI_Store : MonoBehaviour
             txtConfirm.text = "购 买";
         }
 
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnSelect");
+        AudioManager.Instance.PlayUIAudio("btnSelect");
     }
 
     public void OnBtnConfirm()
     {
-        SkinManager.Skin skin = MonoSingleton<SkinManager>.Instance.Skins[skinIDSelected];
+        SkinManager.Skin skin = SkinManager.Instance.Skins[skinIDSelected];
         if (skin.isDefaultLock || PlayerPrefs.GetInt("isSkin" + skinIDSelected + "UnLocked", 0) == 1)
         {
             SelectSkin(skinIDSelected);
@@ -174,8 +174,8 @@ public class UI_Store : MonoBehaviour
             fading = false;
             txtStoreTips.gameObject.SetActive(false);
 
-            MonoSingleton<UIManager>.Instance.Back();
-            MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormal");
+            UIManager.Instance.Back();
+            AudioManager.Instance.PlayUIAudio("btnNormal");
         }
         else
         {
@@ -192,13 +192,13 @@ public class UI_Store : MonoBehaviour
                 isTipping = true;
                 // The same button now selects, and the next press takes the owned branch.
                 txtConfirm.text = "确 认";
-                MonoSingleton<AudioManager>.Instance.PlayAudio_Item("coins_pay");
+                AudioManager.Instance.PlayAudio_Item("coins_pay");
             }
             else
             {
                 tipContent = "很抱歉，您的余额不足...";
                 isTipping = true;
-                MonoSingleton<AudioManager>.Instance.PlayUIAudio("ui_fail");
+                AudioManager.Instance.PlayUIAudio("ui_fail");
             }
         }
     }
@@ -209,16 +209,16 @@ public class UI_Store : MonoBehaviour
         startFadingTimep = 0;
         fading = false;
         txtStoreTips.gameObject.SetActive(false);
-        MonoSingleton<UIManager>.Instance.Back();
-        MonoSingleton<AudioManager>.Instance.PlayUIAudio("btnNormalBack");
+        UIManager.Instance.Back();
+        AudioManager.Instance.PlayUIAudio("btnNormalBack");
     }
 
     private void SelectSkin(int id)
     {
         PlayerPrefs.SetInt("selectSkin", id);
         RefreshSkinList();
-        MonoSingleton<GameManager>.Instance.InitSkin();
-        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().SkinIDSelected = skinIDSelected;
+        GameManager.Instance.InitSkin();
+        GameManager.Instance.player.GetComponent<Player>().SkinIDSelected = skinIDSelected;
         ui_Main.ChangeSkin();
         ui_InGame.ChangeSkinIcon();
     }

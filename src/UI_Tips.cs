@@ -95,7 +95,7 @@ public class UI_Tips : MonoBehaviour
         txtSkill.DOFade(0, doFadeTime);
         yield return new WaitForSeconds(doFadeTime);
         txtSkill.gameObject.SetActive(false);
-        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().Effects_Skill_Off();
+        GameManager.Instance.player.GetComponent<Player>().Effects_Skill_Off();
         isShowingSkill = false;
     }
 
@@ -135,7 +135,7 @@ public class UI_Tips : MonoBehaviour
         isShowingLevel = false;
         txtSkill.DOFade(0, doFadeTime);
         txtSkill.gameObject.SetActive(false);
-        MonoSingleton<GameManager>.Instance.player.GetComponent<Player>().Effects_Skill_Off();
+        GameManager.Instance.player.GetComponent<Player>().Effects_Skill_Off();
         isShowingSkill = false;
         txtItem.DOFade(0, doFadeTime);
         txtItem.gameObject.SetActive(false);
