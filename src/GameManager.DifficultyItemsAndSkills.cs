@@ -673,7 +673,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 			Hp_Endless = 3;
 		else
 			Hp_Endless += hp;
-		AudioManager.Instance.PlayAudio_Item("Retro_Game_Classic_Power_Up_1");
+		AudioManager.Instance.PlayAudio_Item(Consts.UIItemUse_Heal);
 	}
 
 	public void NJump(int n)
@@ -711,7 +711,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 			g = 2 * (endJumpingPos.y - startJumpingPos.y + dy) / (NJumpingTime * NJumpingTime);
 			Velocity0_Y = g * NJumpingTime;
 			IsNjumping_n = true;
-			AudioManager.Instance.PlayAudio_Player("Retro_Game_Weapon_-Slinky_Laser_4");
+			AudioManager.Instance.PlayAudio_Player(Consts.UINJump);
 			yield return new WaitForSeconds(NJumpingTime);
 			IsNjumping_n = false;
 			// Normal gravity is restored so that the player drops the final dy onto the tile.
@@ -729,7 +729,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 
 	public void LukUp(float time)
 	{
-		AudioManager.Instance.PlayAudio_Item("Retro_Game_Classic_Power_Up_1");
+		AudioManager.Instance.PlayAudio_Item(Consts.UISkillUse_LukUp);
 		StartCoroutine(IELukUp(time));
 	}
 
@@ -746,7 +746,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 
 	public void OpenBlackHole()
 	{
-		AudioManager.Instance.PlayAudio_Tile("Retro_Game_Moon_Jump");
+		AudioManager.Instance.PlayAudio_Tile(Consts.UIBlackHole);
 		StartCoroutine(IEOpenBlackHole());
 	}
 
@@ -767,25 +767,25 @@ public partial class GameManager : MonoSingleton<GameManager>
 			// Music is chosen by GameMode. In mode 1 it is also chosen by Map, and any other map
 			// falls back to the default track.
 			if (GameMode == 0)
-				AudioManager.Instance.PlayBGMusic("BGIngame", true);
+				AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
 			else if (GameMode == 1)
 			{
 				switch (Map)
 				{
 					case 1:
-						AudioManager.Instance.PlayBGMusic("BGIngame", true);
+						AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
 						break;
 					case 2:
-						AudioManager.Instance.PlayBGMusic("神前暁 - パティのテーマ", true);
+						AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Desert, true);
 						break;
 					case 3:
-						AudioManager.Instance.PlayBGMusic("BGMGameplay", true);
+						AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Snow, true);
 						break;
 					case 4:
-						AudioManager.Instance.PlayBGMusic("金子隆博 - Angel Dust", true);
+						AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Volcano, true);
 						break;
 					default:
-						AudioManager.Instance.PlayBGMusic("BGIngame", true);
+						AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
 						break;
 				}
 			}
@@ -797,12 +797,12 @@ public partial class GameManager : MonoSingleton<GameManager>
 			Advance.coinProbability = 0.75f;
 			SpriteRenderer sprite = background.GetComponent<SpriteRenderer>();
 			sprite.sprite = BGs_Special[0];
-			AudioManager.Instance.PlayBGMusic("BlackHole - 神前暁 - フンフンフン♪だよ、らき☆すた", true);
+			AudioManager.Instance.PlayBGMusic(Consts.BGInGame_BlackHole, true);
 			// The tip is shown only on the first entry, because tipsBlackHole stays true
 			// afterwards.
 			if (!tipsBlackHole)
 			{
-				ui_Tips.SetTipsText("您已进入逆世界：小心！跳跃操作是反向的！！");
+				ui_Tips.SetTipsText(Consts.TIPSBlackHole);
 				tipsBlackHole = true;
 			}
 			InBlackHole = true;
@@ -815,7 +815,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 
 	public void DoubleCoins()
 	{
-		AudioManager.Instance.PlayAudio_Item("Retro_Game_Classic_Power_Up_1");
+		AudioManager.Instance.PlayAudio_Item(Consts.UISkillUse_DoubleCoins);
 		StartCoroutine(IEDoubleCoins());
 	}
 

@@ -218,27 +218,27 @@ public partial class GameManager : MonoSingleton<GameManager>
         // Black-hole music takes priority over mode and map. A Map outside 1 to 4 falls back to
         // the default track.
         if (InBlackHole)
-            AudioManager.Instance.PlayBGMusic("BlackHole - 神前暁 - フンフンフン♪だよ、らき☆すた", true);
+            AudioManager.Instance.PlayBGMusic(Consts.BGInGame_BlackHole, true);
         else if (GameMode == 0)
-            AudioManager.Instance.PlayBGMusic("BGIngame", true);
+            AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
         else if (GameMode == 1)
         {
             switch (Map)
             {
                 case 1:
-                    AudioManager.Instance.PlayBGMusic("BGIngame", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
                     break;
                 case 2:
-                    AudioManager.Instance.PlayBGMusic("神前暁 - パティのテーマ", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Desert, true);
                     break;
                 case 3:
-                    AudioManager.Instance.PlayBGMusic("BGMGameplay", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Snow, true);
                     break;
                 case 4:
-                    AudioManager.Instance.PlayBGMusic("金子隆博 - Angel Dust", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Volcano, true);
                     break;
                 default:
-                    AudioManager.Instance.PlayBGMusic("BGIngame", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
                     break;
             }
         }
@@ -258,27 +258,27 @@ public partial class GameManager : MonoSingleton<GameManager>
 
         AudioManager.Instance.bgAudio.pitch = 1f;
         if (InBlackHole)
-            AudioManager.Instance.PlayBGMusic("BlackHole - 神前暁 - フンフンフン♪だよ、らき☆すた", true);
+            AudioManager.Instance.PlayBGMusic(Consts.BGInGame_BlackHole, true);
         else if (GameMode == 0)
-            AudioManager.Instance.PlayBGMusic("BGIngame", true);
+            AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
         else if (GameMode == 1)
         {
             switch (Map)
             {
                 case 1:
-                    AudioManager.Instance.PlayBGMusic("BGIngame", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
                     break;
                 case 2:
-                    AudioManager.Instance.PlayBGMusic("神前暁 - パティのテーマ", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Desert, true);
                     break;
                 case 3:
-                    AudioManager.Instance.PlayBGMusic("BGMGameplay", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Snow, true);
                     break;
                 case 4:
-                    AudioManager.Instance.PlayBGMusic("金子隆博 - Angel Dust", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Volcano, true);
                     break;
                 default:
-                    AudioManager.Instance.PlayBGMusic("BGIngame", true);
+                    AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
                     break;
             }
         }

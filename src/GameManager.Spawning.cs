@@ -676,7 +676,7 @@ public partial class GameManager : MonoSingleton<GameManager> {
                 // The warning tip shows only the first time a bird actually spawns. After that,
                 // tipsEnemy stays true until something else resets it.
                 if (!tipsEnemy) {
-                    ui_Tips.SetTipsText("鸟类会攻击人类！请躲避！");
+                    ui_Tips.SetTipsText(Consts.TIPSEnemy);
                     tipsEnemy = true;
                 }
             }
@@ -701,7 +701,7 @@ public partial class GameManager : MonoSingleton<GameManager> {
                 // The tip flag is shared with level mode, so a tip already shown there is not
                 // shown again here unless the flag is reset.
                 if (!tipsEnemy) {
-                    ui_Tips.SetTipsText("鸟类会攻击人类！请躲避！");
+                    ui_Tips.SetTipsText(Consts.TIPSEnemy);
                     tipsEnemy = true;
                 }
             }

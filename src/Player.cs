@@ -484,7 +484,7 @@ public class Player : MonoBehaviour
                 GameManager.Instance.Hp_Endless = 0;
                 rb.velocity = new Vector2(0, 0);
                 IsDead = true;
-                AudioManager.Instance.PlayAudio_Player("Retro_Game_Small_Damage");
+                AudioManager.Instance.PlayAudio_Player(Consts.UIDeath);
                 GameManager.Instance.EndGame_Endless();
             }
             else if (GameManager.Instance.GameMode == GameMode.STORY)
@@ -492,7 +492,7 @@ public class Player : MonoBehaviour
                 GameManager.Instance.Hp = 0;
                 rb.velocity = new Vector2(0, 0);
                 IsDead = true;
-                AudioManager.Instance.PlayAudio_Player("Retro_Game_Small_Damage");
+                AudioManager.Instance.PlayAudio_Player(Consts.UIDeath);
                 GameManager.Instance.EndGame();
             }
         }
@@ -519,7 +519,7 @@ public class Player : MonoBehaviour
                 GameManager.Instance.Hp_Endless = 0;
                 rb.velocity = new Vector2(0, 0);
                 IsDead = true;
-                AudioManager.Instance.PlayAudio_Player("Retro_Game_Small_Damage");
+                AudioManager.Instance.PlayAudio_Player(Consts.UIDeath);
                 GameManager.Instance.EndGame_Endless();
             }
             else if (GameManager.Instance.GameMode == GameMode.STORY)
@@ -527,7 +527,7 @@ public class Player : MonoBehaviour
                 GameManager.Instance.Hp = 0;
                 rb.velocity = new Vector2(0, 0);
                 IsDead = true;
-                AudioManager.Instance.PlayAudio_Player("Retro_Game_Small_Damage");
+                AudioManager.Instance.PlayAudio_Player(Consts.UIDeath);
                 GameManager.Instance.EndGame();
             }
         }
@@ -725,7 +725,7 @@ public class Player : MonoBehaviour
                                 // regardless of the tipsNewbie flag.
                                 if (GameManager.Instance.Level == "1-1" && GameManager.Instance.GameMode == GameMode.STORY)
                                 {
-                                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 按压屏幕控制跳跃力度\r\n左右滑动控制方向");
+                                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSNewbie);
                                 }
                             }
                             #endregion
@@ -875,7 +875,7 @@ public class Player : MonoBehaviour
         rb.AddForce(jumpingDirection * pressTime * 55 * factor3
             , ForceMode2D.Impulse);
 
-        AudioManager.Instance.PlayAudio_Player("Retro_Game_Weapon_-Slinky_Laser_8");
+        AudioManager.Instance.PlayAudio_Player(Consts.UIJump);
 
         if (IsFirstTile)
         {
@@ -902,7 +902,7 @@ public class Player : MonoBehaviour
                 factor3 = 1.0f;
                 if (!GameManager.Instance.tipsNewbie)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 按压屏幕控制跳跃力度\r\n左右滑动控制方向");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSNewbie);
                     GameManager.Instance.tipsNewbie = true;
                 }
 
@@ -911,7 +911,7 @@ public class Player : MonoBehaviour
                 factor3 = 1.0f;
                 if (!GameManager.Instance.tipsNewbie)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 按压屏幕控制跳跃力度\r\n左右滑动控制方向");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSNewbie);
                     GameManager.Instance.tipsNewbie = true;
                 }
 
@@ -920,7 +920,7 @@ public class Player : MonoBehaviour
                 factor3 = 1.0f;
                 if (!GameManager.Instance.tipsNewbie)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 按压屏幕控制跳跃力度\r\n左右滑动控制方向");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSNewbie);
                     GameManager.Instance.tipsNewbie = true;
                 }
 
@@ -935,7 +935,7 @@ public class Player : MonoBehaviour
                 factor3 = 0.5f;
                 if (!GameManager.Instance.tipsSandTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 沙地上的弹跳能力减半！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSandTile);
                     GameManager.Instance.tipsSandTile = true;
                 }
 
@@ -944,7 +944,7 @@ public class Player : MonoBehaviour
                 factor3 = 0.5f;
                 if (!GameManager.Instance.tipsSandTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 沙地上的弹跳能力减半！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSandTile);
                     GameManager.Instance.tipsSandTile = true;
                 }
 
@@ -953,7 +953,7 @@ public class Player : MonoBehaviour
                 factor3 = 0.5f;
                 if (!GameManager.Instance.tipsSandTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 沙地上的弹跳能力减半！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSandTile);
                     GameManager.Instance.tipsSandTile = true;
                 }
 
@@ -968,7 +968,7 @@ public class Player : MonoBehaviour
                 factor3 = 1.5f;
                 if (!GameManager.Instance.tipsRockTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 石地上的弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSRockTile);
                     GameManager.Instance.tipsRockTile = true;
                 }
 
@@ -977,7 +977,7 @@ public class Player : MonoBehaviour
                 factor3 = 1.5f;
                 if (!GameManager.Instance.tipsRockTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 石地上的弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSRockTile);
                     GameManager.Instance.tipsRockTile = true;
                 }
 
@@ -986,7 +986,7 @@ public class Player : MonoBehaviour
                 factor3 = 1.5f;
                 if (!GameManager.Instance.tipsRockTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 石地上的弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSRockTile);
                     GameManager.Instance.tipsRockTile = true;
                 }
 
@@ -1098,7 +1098,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsQuicksandTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 流沙踩踏一次便会消失，请抓紧时间！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSQuicksandTile);
                     GameManager.Instance.tipsQuicksandTile = true;
                 }
 
@@ -1108,7 +1108,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsQuicksandTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 流沙踩踏一次便会消失，请抓紧时间！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSQuicksandTile);
                     GameManager.Instance.tipsQuicksandTile = true;
                 }
 
@@ -1118,7 +1118,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsQuicksandTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 流沙踩踏一次便会消失，请抓紧时间！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSQuicksandTile);
                     GameManager.Instance.tipsQuicksandTile = true;
                 }
 
@@ -1134,7 +1134,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsSnowTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 雪地路滑，请注意安全！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSnowTile);
                     GameManager.Instance.tipsSnowTile = true;
                 }
 
@@ -1144,7 +1144,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsSnowTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 雪地路滑，请注意安全！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSnowTile);
                     GameManager.Instance.tipsSnowTile = true;
                 }
 
@@ -1154,7 +1154,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsSnowTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 雪地路滑，请注意安全！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSnowTile);
                     GameManager.Instance.tipsSnowTile = true;
                 }
 
@@ -1164,7 +1164,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsIceTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 冰地路滑，请小心慢行！\r\n弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSIceTile);
                     GameManager.Instance.tipsIceTile = true;
                 }
 
@@ -1174,7 +1174,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsIceTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 冰地路滑，请小心慢行！\r\n弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSIceTile);
                     GameManager.Instance.tipsIceTile = true;
                 }
 
@@ -1184,7 +1184,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsIceTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 冰地路滑，请小心慢行！\r\n弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSIceTile);
                     GameManager.Instance.tipsIceTile = true;
                 }
 
@@ -1254,7 +1254,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsLavaTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 火山地表熔岩喷出，请快速通过！\r\n弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSLavaTile);
                     GameManager.Instance.tipsLavaTile = true;
                 }
 
@@ -1264,7 +1264,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsLavaTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 火山地表熔岩喷出，请快速通过！\r\n弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSLavaTile);
                     GameManager.Instance.tipsLavaTile = true;
                 }
 
@@ -1274,7 +1274,7 @@ public class Player : MonoBehaviour
 
                 if (!GameManager.Instance.tipsLavaTile)
                 {
-                    GameManager.Instance.ui_Tips.SetTipsText("Tip: 火山地表熔岩喷出，请快速通过！\r\n弹跳能力提升为1.5倍！");
+                    GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSLavaTile);
                     GameManager.Instance.tipsLavaTile = true;
                 }
 
@@ -1330,7 +1330,7 @@ public class Player : MonoBehaviour
                 if (GameManager.Instance.Hp_Endless > 1)
                 {
                     GameManager.Instance.Hp_Endless--;
-                    AudioManager.Instance.PlayAudio_Player("Retro_Game_Small_Hit");
+                    AudioManager.Instance.PlayAudio_Player(Consts.UIDie);
                     GameManager.Instance.floor.SetActive(false);
 
                     rb.velocity = new Vector2(0, 0);
@@ -1344,7 +1344,7 @@ public class Player : MonoBehaviour
                     GameManager.Instance.Hp_Endless--;
                     rb.velocity = new Vector2(0, 0);
                     IsDead = true;
-                    AudioManager.Instance.PlayAudio_Player("Retro_Game_Small_Damage");
+                    AudioManager.Instance.PlayAudio_Player(Consts.UIDeath);
                     GameManager.Instance.EndGame_Endless();
 
                 }
@@ -1357,7 +1357,7 @@ public class Player : MonoBehaviour
                 if (GameManager.Instance.Hp > 1)
                 {
                     GameManager.Instance.Hp--;
-                    AudioManager.Instance.PlayAudio_Player("Retro_Game_Small_Hit");
+                    AudioManager.Instance.PlayAudio_Player(Consts.UIDie);
                     GameManager.Instance.floor.SetActive(false);
 
                     rb.velocity = new Vector2(0, 0);
@@ -1371,7 +1371,7 @@ public class Player : MonoBehaviour
                     GameManager.Instance.Hp--;
                     rb.velocity = new Vector2(0, 0);
                     IsDead = true;
-                    AudioManager.Instance.PlayAudio_Player("Retro_Game_Small_Damage");
+                    AudioManager.Instance.PlayAudio_Player(Consts.UIDeath);
                     GameManager.Instance.EndGame();
 
                 }

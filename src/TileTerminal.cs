@@ -172,7 +172,7 @@ public class TileTerminal : MonoBehaviour {
         AudioManager.Instance.StopBGMusic();
         yield return new WaitForSeconds(0.5f);
 
-        AudioManager.Instance.PlayUIAudio("win");
+        AudioManager.Instance.PlayUIAudio(Consts.SYSWin);
 
         yield return new WaitForSeconds(2f);
 

@@ -33,7 +33,7 @@ public class UI_GameOver : MonoBehaviour {
             btnRevive.SetActive(false);
             btnConfirm.SetActive(true);
 
-            txtGameOver.text = "恭喜您！闯关成功！！";
+            txtGameOver.text = Consts.TIPSGameOverWin;
 
             this.UpdateStars();
         }
@@ -43,11 +43,11 @@ public class UI_GameOver : MonoBehaviour {
             btnRevive.SetActive(true);
             btnConfirm.SetActive(false);
 
-            txtGameOver.text = "很遗憾，闯关失败……";
+            txtGameOver.text = Consts.TIPSGameOverFailed;
 
             this.UpdateStars();
 
-            AudioManager.Instance.PlayUIAudio("lose");
+            AudioManager.Instance.PlayUIAudio(Consts.SYSLose);
         }
 
         // Shows coins earned this run against the saved total under "Coin".
@@ -63,7 +63,7 @@ public class UI_GameOver : MonoBehaviour {
 
         StartCoroutine(IEBackToMap());
         
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     /// <summary>
@@ -88,7 +88,7 @@ public class UI_GameOver : MonoBehaviour {
             UIManager.Instance.OpenPanel(UIPanelType.Revive, false);
         }
 
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
 
     }
 
@@ -101,7 +101,7 @@ public class UI_GameOver : MonoBehaviour {
         // PlayGame, so the saved name must be at least five characters long or Remove throws.
         StartCoroutine(IESelectLevel(PlayerPrefs.GetString("currentLevel").Remove(0, 5)));
 
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     public IEnumerator IESelectLevel(string level)

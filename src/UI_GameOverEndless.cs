@@ -31,7 +31,7 @@ public class UI_GameOverEndless : MonoBehaviour {
 
         StartCoroutine(IEReplay());
 
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     IEnumerator IEReplay()
@@ -49,7 +49,7 @@ public class UI_GameOverEndless : MonoBehaviour {
     public void OnBtnRevive()
     {
         UIManager.Instance.OpenPanel(UIPanelType.Revive, false);
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     /// <summary>
@@ -60,6 +60,6 @@ public class UI_GameOverEndless : MonoBehaviour {
         GameManager.Instance.SaveData_Endless();
         SceneManager.LoadScene(0);
 
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 }

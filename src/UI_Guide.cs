@@ -8,13 +8,13 @@ public class UI_Guide : MonoBehaviour {
     public void OnBtnReturn()
     {
         UIManager.Instance.Back();
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 
     public void OnBtnBack()
     {
         UIManager.Instance.Back();
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 
 }

@@ -86,26 +86,26 @@ public class UI_InGame : MonoBehaviour
         {
             if (GameManager.Instance.GameMode == 0)
             {
-                AudioManager.Instance.PlayBGMusic("BGIngame", true);
+                AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
             }
             else if (GameManager.Instance.GameMode == 1)
             {
                 switch (GameManager.Instance.Map)
                 {
                     case 1:
-                        AudioManager.Instance.PlayBGMusic("BGIngame", true);
+                        AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
                         break;
                     case 2:
-                        AudioManager.Instance.PlayBGMusic("神前暁 - パティのテーマ", true);
+                        AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Desert, true);
                         break;
                     case 3:
-                        AudioManager.Instance.PlayBGMusic("BGMGameplay", true);
+                        AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Snow, true);
                         break;
                     case 4:
-                        AudioManager.Instance.PlayBGMusic("金子隆博 - Angel Dust", true);
+                        AudioManager.Instance.PlayBGMusic(Consts.BGInGame_Volcano, true);
                         break;
                     default:
-                        AudioManager.Instance.PlayBGMusic("BGIngame", true);
+                        AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
 
                         break;
                 }
@@ -115,7 +115,7 @@ public class UI_InGame : MonoBehaviour
         }
         else if (GameManager.Instance.InBlackHole)
         {
-            AudioManager.Instance.PlayBGMusic("BlackHole - 神前暁 - フンフンフン♪だよ、らき☆すた", true);
+            AudioManager.Instance.PlayBGMusic(Consts.BGInGame_BlackHole, true);
         }
     }
 
@@ -335,7 +335,7 @@ public class UI_InGame : MonoBehaviour
         // Setting the time scale to 0 freezes WaitForSeconds coroutines and physics; the music is
         // paused on its own.
         Time.timeScale = 0;
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
 
         AudioManager.Instance.bgAudio.Pause();
     }
@@ -352,19 +352,19 @@ public class UI_InGame : MonoBehaviour
             {
                 case 0:
                     GameManager.Instance.NJump(10);
-                    GameManager.Instance.ui_Tips.SetSkillText("技能效果: 十连跳！");
+                    GameManager.Instance.ui_Tips.SetSkillText(Consts.TIPSSkill0);
                     break;
                 case 1:
                     GameManager.Instance.LukUp(20);
-                    GameManager.Instance.ui_Tips.SetSkillText("技能效果: 物品掉率提升中↑");
+                    GameManager.Instance.ui_Tips.SetSkillText(Consts.TIPSSkill1);
                     break;
                 case 2:
                     GameManager.Instance.OpenBlackHole();
-                    GameManager.Instance.ui_Tips.SetSkillText("技能效果: 打开逆世界随意门！");
+                    GameManager.Instance.ui_Tips.SetSkillText(Consts.TIPSSkill2);
                     break;
                 case 3:
                     GameManager.Instance.DoubleCoins();
-                    GameManager.Instance.ui_Tips.SetSkillText("技能效果: 双倍金币↑");
+                    GameManager.Instance.ui_Tips.SetSkillText(Consts.TIPSSkill3);
                     break;
                 default:
                     break;

@@ -99,19 +99,19 @@ public class UI_Item : MonoBehaviour
                 case 1:
                     // Heal(999) is used as a full heal, to match the "恢复满血状态" tip.
                     GameManager.Instance.Heal(999);
-                    GameManager.Instance.ui_Tips.SetItemText("恢复满血状态！");
+                    GameManager.Instance.ui_Tips.SetItemText(Consts.TIPSItem_HealDrug);
                     break;
                 case 2:
                     GameManager.Instance.NJump(3);
-                    GameManager.Instance.ui_Tips.SetItemText("三连跳！");
+                    GameManager.Instance.ui_Tips.SetItemText(Consts.TIPSItem_NJump_3);
                     break;
                 case 3:
                     GameManager.Instance.NJump(5);
-                    GameManager.Instance.ui_Tips.SetItemText("五连跳！");
+                    GameManager.Instance.ui_Tips.SetItemText(Consts.TIPSItem_NJump_5);
                     break;
                 case 4:
                     GameManager.Instance.NJump(10);
-                    GameManager.Instance.ui_Tips.SetItemText("十连跳！");
+                    GameManager.Instance.ui_Tips.SetItemText(Consts.TIPSItem_NJump_10);
                     break;
                 default:
                     break;

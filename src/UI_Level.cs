@@ -9,6 +9,6 @@ public class UI_Level : MonoBehaviour
     {
         PlayerPrefs.SetString("currentLevel", "Level" + gameObject.name);
         StartCoroutine(GameManager.Instance.ui_GameOver.IESelectLevel(gameObject.name));
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 }

@@ -16,7 +16,7 @@ public class UI_Main : MonoBehaviour
 
     void OnEnable()
     {
-        AudioManager.Instance.PlayBGMusic("main", true);
+        AudioManager.Instance.PlayBGMusic(Consts.BGMain, true);
     }
 
     // Use this for initialization
@@ -32,7 +32,7 @@ public class UI_Main : MonoBehaviour
         // GameMode must be set before the coroutine starts, because the map and later screens
         // branch on it.
         StartCoroutine(IEPlay());
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     IEnumerator IEPlay()
@@ -58,7 +58,7 @@ public class UI_Main : MonoBehaviour
         // PlayGame_Endless runs 0.8 seconds later.
         GameManager.Instance.ResetGame_Endless();
         StartCoroutine(IEPlay_Endless());
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     IEnumerator IEPlay_Endless()
@@ -75,25 +75,25 @@ public class UI_Main : MonoBehaviour
     public void OnBtnGuide()
     {
         UIManager.Instance.OpenPanel((int)PANELID.GUIDE, false);
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     public void OnBtnStore()
     {
         UIManager.Instance.OpenPanel((int)PANELID.STORE, false);
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     public void OnBtnScores()
     {
         UIManager.Instance.OpenPanel((int)PANELID.SCORE, false);
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     public void OnBtnSettings()
     {
         UIManager.Instance.OpenPanel((int)PANELID.SETTING, false);
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     public void ChangeSkin()

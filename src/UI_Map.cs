@@ -17,7 +17,7 @@ public class UI_Map : MonoBehaviour
     void OnEnable()
     {
         // Stars are recounted on every open, so returning from a level shows its new stars.
-        AudioManager.Instance.PlayBGMusic("map", true);
+        AudioManager.Instance.PlayBGMusic(Consts.BGMap, true);
         /*调用刷新全部关卡将获得的星星数量*/
         RefreshTotalStarsNum();
     }
@@ -70,7 +70,7 @@ public class UI_Map : MonoBehaviour
     public void OnBtnReturn()
     {
         StartCoroutine(IEReturn());
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 
     IEnumerator IEReturn()

@@ -94,7 +94,7 @@ public class UI_Pause : MonoBehaviour
         /*返回*/
         UIManager.Instance.Back();
         /*播放音效*/
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
         /*开启背景音乐*/
         AudioManager.Instance.bgAudio.Play();
     }
@@ -126,7 +126,7 @@ public class UI_Pause : MonoBehaviour
             // A stored value shorter than five characters makes Remove throw.
             StartCoroutine(IESelectLevel(PlayerPrefs.GetString("currentLevel").Remove(0, 5)));
         }
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     IEnumerator IESelectLevel(string level)
@@ -202,7 +202,7 @@ public class UI_Pause : MonoBehaviour
             GameManager.Instance.player.GetComponent<Player>().ResetPlayer();
             StartCoroutine(IEBackToMap());
         }
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     IEnumerator IEBackToMap()

@@ -84,7 +84,7 @@ public class UI_Revive : MonoBehaviour {
             {
                 txtReviveUp.gameObject.SetActive(false);
                 txtReviveDown.gameObject.SetActive(false);
-                txtReviveCosts.text = "很抱歉，您最多只可复活3次。";
+                txtReviveCosts.text = Consts.TIPSReviveCannotRevive;
             }
         }
         else if(GameManager.Instance.GameMode == 1)
@@ -111,14 +111,14 @@ public class UI_Revive : MonoBehaviour {
                 {
                     txtReviveUp.gameObject.SetActive(false);
                     txtReviveDown.gameObject.SetActive(false);
-                    txtReviveCosts.text = "您的剩余闯关时间为0，不可复活。";
+                    txtReviveCosts.text = Consts.TIPSReviveCannotRevive_TimeOver;
                 }
             }
             else
             {
                 txtReviveUp.gameObject.SetActive(false);
                 txtReviveDown.gameObject.SetActive(false);
-                txtReviveCosts.text = "很抱歉，您最多只可复活3次。";
+                txtReviveCosts.text = Consts.TIPSReviveCannotRevive;
             }
         }     
     }
@@ -151,7 +151,7 @@ public class UI_Revive : MonoBehaviour {
                 txtReviveTips.gameObject.SetActive(false);
                 /*返回并删除当前UI界面*/
                 UIManager.Instance.Back();
-                AudioManager.Instance.PlayAudio_Item("coins_pay");
+                AudioManager.Instance.PlayAudio_Item(Consts.UIPay);
                 /*进行复活*/
                 if (GameManager.Instance.GameMode == 0)
                 {
@@ -175,10 +175,10 @@ public class UI_Revive : MonoBehaviour {
             /*余额不足*/
             else
             {
-                tipContent = "很抱歉，您的余额不足...";
+                tipContent = Consts.TIPSReviveCannotBuy;
                 // The message is shown on the next Update, which also restarts the fade.
                 isTipping = true;
-                AudioManager.Instance.PlayUIAudio("ui_fail");
+                AudioManager.Instance.PlayUIAudio(Consts.UIBlockBtn);
             }
         }
         else
@@ -198,6 +198,6 @@ public class UI_Revive : MonoBehaviour {
         txtReviveTips.gameObject.SetActive(false);
         //返回并删除当前UI界面
         UIManager.Instance.Back();
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 }

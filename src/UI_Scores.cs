@@ -76,12 +76,12 @@ public class UI_Scores : MonoBehaviour
     public void OnBtnReturn()
     {
         UIManager.Instance.Back();
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 
     public void OnBtnBack()
     {
         UIManager.Instance.Back();
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 }

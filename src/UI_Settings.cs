@@ -49,7 +49,7 @@ public class UI_Settings : MonoBehaviour
     {
         // The click plays before the volume change, so turning effects on is silent if they were
         // off, and turning them off still sounds once.
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
         AudioManager.Instance.bgAudio.volume = 1f;
         bgMusicBtnOn.GetComponent<Text>().color = Color.white;
         bgMusicBtnOff.GetComponent<Text>().color = Color.gray;
@@ -61,7 +61,7 @@ public class UI_Settings : MonoBehaviour
 
     public void OnBtnMusic_Off()
     {
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
         AudioManager.Instance.bgAudio.volume = 0f;
         bgMusicBtnOn.GetComponent<Text>().color = Color.gray;
         bgMusicBtnOff.GetComponent<Text>().color = Color.white;
@@ -73,7 +73,7 @@ public class UI_Settings : MonoBehaviour
     public void OnBtnSoundEffects_On()
     {
         // Played while uiAudio is still muted, so this click itself is not heard.
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
         AudioManager.Instance.uiAudio.volume = 1f;
         soundEffectsBtnOn.GetComponent<Text>().color = Color.white;
         soundEffectsBtnOff.GetComponent<Text>().color = Color.gray;
@@ -85,7 +85,7 @@ public class UI_Settings : MonoBehaviour
     public void OnBtnSoundEffects_Off()
     {
         // Heard, since uiAudio is muted only on the next line.
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
         AudioManager.Instance.uiAudio.volume = 0f;
         soundEffectsBtnOn.GetComponent<Text>().color = Color.gray;
         soundEffectsBtnOff.GetComponent<Text>().color = Color.white;
@@ -97,18 +97,18 @@ public class UI_Settings : MonoBehaviour
     public void OnBtnShare()
     {
         Debug.Log("OnBtnShare");
-        AudioManager.Instance.PlayUIAudio("btnNormal");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
     }
 
     public void OnBtnReturn()
     {
         UIManager.Instance.Back();
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 
     public void OnBtnBack()
     {
         UIManager.Instance.Back();
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 }

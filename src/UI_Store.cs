@@ -129,16 +129,16 @@ public class UI_Store : MonoBehaviour
         switch (SkinManager.Instance.Skins[skinIDSelected].characterName)
         {
             case "Luke":
-                tipContent = "Luke，人物技能为“十连跳”。";
+                tipContent = Consts.TIPSStoreCharacter1;
                 break;
             case "Percy":
-                tipContent = "Percy，人物技能为“物品掉率提升”。";
+                tipContent = Consts.TIPSStoreCharacter2;
                 break;
             case "Jack":
-                tipContent = "Jack，人物技能为“自由进出逆世界”。";
+                tipContent = Consts.TIPSStoreCharacter3;
                 break;
             case "Cheny":
-                tipContent = "Cheny，人物技能为“双倍金币”。";
+                tipContent = Consts.TIPSStoreCharacter4;
                 break;
             default:
                 break;
@@ -157,7 +157,7 @@ public class UI_Store : MonoBehaviour
             txtConfirm.text = "购 买";
         }
 
-        AudioManager.Instance.PlayUIAudio("btnSelect");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnSelect);
     }
 
     public void OnBtnConfirm()
@@ -175,7 +175,7 @@ public class UI_Store : MonoBehaviour
             txtStoreTips.gameObject.SetActive(false);
 
             UIManager.Instance.Back();
-            AudioManager.Instance.PlayUIAudio("btnNormal");
+            AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormal);
         }
         else
         {
@@ -188,17 +188,17 @@ public class UI_Store : MonoBehaviour
                 Init();
                 RefreshSkinList();
 
-                tipContent = "恭喜，已成功购买商品！";
+                tipContent = Consts.TIPSStoreBuy;
                 isTipping = true;
                 // The same button now selects, and the next press takes the owned branch.
                 txtConfirm.text = "确 认";
-                AudioManager.Instance.PlayAudio_Item("coins_pay");
+                AudioManager.Instance.PlayAudio_Item(Consts.UIPay);
             }
             else
             {
-                tipContent = "很抱歉，您的余额不足...";
+                tipContent = Consts.TIPSStoreCannotBuy;
                 isTipping = true;
-                AudioManager.Instance.PlayUIAudio("ui_fail");
+                AudioManager.Instance.PlayUIAudio(Consts.UIBlockBtn);
             }
         }
     }
@@ -210,7 +210,7 @@ public class UI_Store : MonoBehaviour
         fading = false;
         txtStoreTips.gameObject.SetActive(false);
         UIManager.Instance.Back();
-        AudioManager.Instance.PlayUIAudio("btnNormalBack");
+        AudioManager.Instance.PlayUIAudio(Consts.UIBtnNormalBack);
     }
 
     private void SelectSkin(int id)
