@@ -15,11 +15,11 @@ public partial class GameManager : MonoSingleton<GameManager>
 		// A level is gained once the player is at least 50 units above tempH, at most one level
 		// per call, and never past 13. Example: tempH 0 and h 50 gives level +1 and tempH 50, so
 		// the next level needs h 100. A 120-unit climb in one call still raises only one level.
-		if ((h - tempH) / 50.0f >= 1.0f && Level_Endless < 13)
+		if ((h - tempH) / Consts.LevelUpHeight >= 1.0f && Level_Endless < Consts.MaxLevel)
 		{
 			Level_Endless++;
 			// tempH becomes the height just reached, so every further level is measured from here.
-			tempH = h / 50.0f * 50.0f;
+			tempH = h / Consts.LevelUpHeight * Consts.LevelUpHeight;
 			ui_Tips.SetLevelText("Level " + Level_Endless);
 		}
 		// These blocks run on every call, not only on a level change, so a level's weights are
@@ -122,7 +122,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 			if (gameState != GameState.RUNNING)
 			{
 				Advance.itemProbability = 0.1f;
-				Advance.coinProbability = 0.25f;
+				Advance.coinProbability = Consts.CoinProbability_Default;
 				Advance.blackHoleProbability = 0.01f;
 			}
 		}
@@ -737,9 +737,9 @@ public partial class GameManager : MonoSingleton<GameManager>
 	{
 		// The current item probability is stored so it can be restored after the boost.
 		float probability = Advance.itemProbability;
-		Advance.itemProbability = 0.33f;
+		Advance.itemProbability = Consts.ItemProbability_Skill;
 		// The boost lasts a fixed 20 seconds.
-		yield return new WaitForSeconds(20);
+		yield return new WaitForSeconds(Consts.SkillTime_LukUp);
 		Advance.itemProbability = probability;
 		ui_Tips.StartCoroutine(ui_Tips.CloseSkill());
 	}
@@ -755,13 +755,13 @@ public partial class GameManager : MonoSingleton<GameManager>
 		// The screen fades for 0.8 s before the world switches, so the background and music change
 		// while the screen is covered.
 		UI_ScreenGradient.Instance.StartScreenGradient();
-		yield return new WaitForSeconds(0.8f);
+		yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
 		UI_ScreenGradient.Instance.EndScreenGradient();
 		// Each call toggles the state. Leaving the inverted world restores the level-1 coin
 		// probability and the first normal background.
 		if (InBlackHole)
 		{
-			Advance.coinProbability = 0.25f;
+			Advance.coinProbability = Consts.CoinProbability_Default;
 			SpriteRenderer sprite = background.GetComponent<SpriteRenderer>();
 			sprite.sprite = BGs[0];
 			// Music is chosen by GameMode. In mode 1 it is also chosen by Map, and any other map
@@ -794,7 +794,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 		else
 		{
 			// Inside the inverted world coins are three times as likely as the 0.25 used outside.
-			Advance.coinProbability = 0.75f;
+			Advance.coinProbability = Consts.CoinProbability_BlackHole;
 			SpriteRenderer sprite = background.GetComponent<SpriteRenderer>();
 			sprite.sprite = BGs_Special[0];
 			AudioManager.Instance.PlayBGMusic(Consts.BGInGame_BlackHole, true);
@@ -808,7 +808,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 			InBlackHole = true;
 		}
 		// The skill tip closes 3.8 s after the switch.
-		yield return new WaitForSeconds(0.8f);
+		yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
 		yield return new WaitForSeconds(3f);
 		ui_Tips.StartCoroutine(ui_Tips.CloseSkill());
 	}
@@ -823,7 +823,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 	{
 		// While the effect lasts, generationRatio_coin is 2. It returns to 1 after 20 seconds.
 		generationRatio_coin = 2;
-		yield return new WaitForSeconds(20);
+		yield return new WaitForSeconds(Consts.SkillTime_DoubleCoins);
 		generationRatio_coin = 1;
 		ui_Tips.StartCoroutine(ui_Tips.CloseSkill());
 	}

@@ -99,7 +99,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 
         // Resets coin odds to their starting value, so a new run does not carry over a changed
         // rate.
-        Advance.coinProbability = 0.25f;
+        Advance.coinProbability = Consts.CoinProbability_Default;
 
         LoadBG_Endless();
 

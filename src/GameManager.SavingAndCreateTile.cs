@@ -342,24 +342,24 @@ public partial class GameManager : MonoSingleton<GameManager>
                 // Endless spawns unlock by height: coins from 10, items from 50, black holes from
                 // 100 and enemies from 500. Every check is independent, so above 500 all four
                 // spawn on each call.
-                if (Height >= 10f)
+                if (Height >= Consts.InitialCoinHeight)
                 {
                     GenerateCoin_Endless();
                 }
 
-                if (Height >= 50f)
+                if (Height >= Consts.InitialItemHeight)
                 {
                     GenerateItem_Endless();
                 }            
 
-                if (Height >= 500f)
+                if (Height >= Consts.InitialEnemyHeight)
                 {
                     GenerateEnemy_Endless();
                 }            
 
                 // This check comes after the enemy check but has the lower threshold; order does
                 // not matter for unlocking, only for which spawn is made first in the same call.
-                if (Height >= 100f)
+                if (Height >= Consts.InitialBlackHoleHeight)
                 {
                     GenerateBlackHole_Endless();
                 }

@@ -21,7 +21,7 @@ public partial class GameManager : MonoSingleton<GameManager>
         int selectedTile = SetTileByRandomNumber(randNumber);
 
         //非平地
-        if (CurrentY != -10)
+        if (CurrentY != Consts.InitialTileHeight)
         {
             // 依据方块类型随机方块高度
             float tileHeight;
@@ -319,7 +319,7 @@ public partial class GameManager : MonoSingleton<GameManager>
 
 
         //非平地
-        if (CurrentY != -10)
+        if (CurrentY != Consts.InitialTileHeight)
         {
             // 依据方块类型随机方块高度
             float tileHeight;

@@ -422,7 +422,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     {
         // Both tile init methods reset the same generation cursor to x = 0, y = -10 and point
         // CurrentTile at the prefab asset rather than at a pooled instance.
-        CurrentY = -10;
+        CurrentY = Consts.InitialTileHeight;
         CurrentX = 0;
         CurrentTile = tilePrefab;
         // The collider is taken from the prefab, so this first LastCollisionCollider never matches
@@ -490,7 +490,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     }
     private void InitTile_Endless()
     {
-        CurrentY = -10;
+        CurrentY = Consts.InitialTileHeight;
         CurrentX = 0;
         CurrentTile = tilePrefab;
         LastCollisionCollider = CurrentTile.GetComponent<Collider2D>();
@@ -732,7 +732,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     {
         // Five tiles are built ahead of time and left inactive. Each name is its index within its
         // own pool, so names repeat across pools.
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < Consts.InitialSize_Tile; i++)
         {
             GameObject tile = Instantiate(tilePrefab, tileParent);
             tile.SetActive(false);
@@ -742,7 +742,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     }
     private void GenerateTileTerminalPool()
     {
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < Consts.InitialSize_TerminalTile; i++)
         {
             GameObject tile = Instantiate(tileTerminalPrefab, tileTerminalParent);
             tile.SetActive(false);
@@ -753,7 +753,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     private void GenerateItemPool()
     {
         // Items, coins and lava each get 20 instances.
-        for (int i = 0; i < 20; i++)
+        for (int i = 0; i < Consts.InitialSize_Item; i++)
         {
             GameObject item = Instantiate(itemPrefab, itemParent);
             item.SetActive(false);
@@ -763,7 +763,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     }
     private void GenerateCoinPool()
     {
-        for (int i = 0; i < 20; i++)
+        for (int i = 0; i < Consts.InitialSize_Coin; i++)
         {
             GameObject coin = Instantiate(coinPrefab, coinParent);
             coin.SetActive(false);
@@ -774,7 +774,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     private void GenerateEnemyPool()
     {
         // 15 enemies are built ahead of time.
-        for (int i = 0; i < 15; i++)
+        for (int i = 0; i < Consts.InitialSize_Enemy; i++)
         {
             GameObject enemy = Instantiate(enemyPrefab, enemyParent);
             enemy.SetActive(false);
@@ -785,7 +785,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     private void GenerateBlackHolePool()
     {
         // Only 5 black holes are built ahead of time.
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < Consts.InitialSize_BlackHole; i++)
         {
             GameObject blackHole = Instantiate(blackHolePrefab, blackHoleParent);
             blackHole.SetActive(false);
@@ -795,7 +795,7 @@ public partial class GameManager : MonoSingleton<GameManager>
     }
     private void GenerateLavaPool()
     {
-        for (int i = 0; i < 20; i++)
+        for (int i = 0; i < Consts.InitialSize_Lava; i++)
         {
             GameObject lava = Instantiate(lavaPrefab, lavaParent);
             lava.SetActive(false);

@@ -223,7 +223,7 @@ public class Player : MonoBehaviour
                         // Example: a drag of 3 right with index 1 gives (0.3, 1.5), about (0.196,
                         // 0.981). Every jump therefore points upward. A negative index mirrors the
                         // aim.
-                        jumpingDirection = new Vector2(((pressingPos.x - startPressingPos.x) * 0.1f * GameManager.Instance.InBlackHoleIndex), 1.5f).normalized;
+                        jumpingDirection = new Vector2(((pressingPos.x - startPressingPos.x) * Consts.JumpingFactor_2 * GameManager.Instance.InBlackHoleIndex), Consts.JumpingFactor_2_Y).normalized;
                         IsPressing = true;
                     }
                     else
@@ -294,11 +294,11 @@ public class Player : MonoBehaviour
                         // ramp up again.
                         if (!isMaxJumpingPressTime)
                         {
-                            if (pressingTime < 1.5f)
+                            if (pressingTime < Consts.MaxJumpingPressTime)
                             {
                                 pressingTime = Time.time - stateTime;
                             }
-                            else if (pressingTime >= 1.5f)
+                            else if (pressingTime >= Consts.MaxJumpingPressTime)
                             {
                                 isMaxJumpingPressTime = true;
                                 stateTime = Time.time;
@@ -313,7 +313,7 @@ public class Player : MonoBehaviour
 
                             if (pressingTime > 0)
                             {
-                                pressingTime = 1.5f - (Time.time - stateTime);
+                                pressingTime = Consts.MaxJumpingPressTime - (Time.time - stateTime);
                             }
                             else
                             {
@@ -323,26 +323,26 @@ public class Player : MonoBehaviour
                         }
                         // Spring is the charge as a fraction of the 1.5 s maximum, for example
                         // 0.75 s of charge gives 0.5.
-                        GameManager.Instance.Spring = pressingTime / 1.5f;
+                        GameManager.Instance.Spring = pressingTime / Consts.MaxJumpingPressTime;
 
                         if (GameManager.Instance.GameMode == GameMode.ENDLESS)
                         {
                             // In endless mode, every second of rising charge adds to a 20 s skill
                             // gauge. Once it is full it is clamped to 20 and the skill button is
                             // shown. Skill is the fraction, for example 5 s gives 0.25.
-                            if (SkillingTime < 20)
+                            if (SkillingTime < Consts.MaxSkillingPressTime)
                             {
                                 if (!isMaxSkillingPressTime)
                                 {
                                     SkillingTime += Time.deltaTime;
                                 }
                             }
-                            else if (SkillingTime >= 20)
+                            else if (SkillingTime >= Consts.MaxSkillingPressTime)
                             {
-                                SkillingTime = 20;
+                                SkillingTime = Consts.MaxSkillingPressTime;
                                 GameManager.Instance.ui_InGame.skillBtn.SetActive(true);
                             }
-                            GameManager.Instance.Skill = SkillingTime / 20;
+                            GameManager.Instance.Skill = SkillingTime / Consts.MaxSkillingPressTime;
                         }
                     }
                     else
@@ -548,7 +548,7 @@ public class Player : MonoBehaviour
 
                 // Smoke is decided from the horizontal speed on arrival, before the surface rules
                 // below change it.
-                if (Mathf.Abs(rb.velocity.x) > 1)
+                if (Mathf.Abs(rb.velocity.x) > Consts.PlayerEffects_Tile_VelocityX)
                 {
                     StartCoroutine(IEEffects_Tile_Smoke());
                 }
@@ -565,19 +565,19 @@ public class Player : MonoBehaviour
                     // Vertical speed is always zeroed.
                     if ((collision.collider.GetComponent<Tile>().tileType >= 30 && collision.collider.GetComponent<Tile>().tileType <= 32) || (collision.collider.GetComponent<Tile>().tileType >= 36 && collision.collider.GetComponent<Tile>().tileType <= 41))
                     {
-                        if (Mathf.Abs(4 * rb.velocity.x) > 6.5f)
+                        if (Mathf.Abs(Consts.JumpingFactor_4_Snow * rb.velocity.x) > Consts.MaxLandingVelocityX_Snow)
                         {
-                            rb.velocity = new Vector2(6.5f * (rb.velocity.x / Mathf.Abs(rb.velocity.x)), 0);
+                            rb.velocity = new Vector2(Consts.MaxLandingVelocityX_Snow * (rb.velocity.x / Mathf.Abs(rb.velocity.x)), 0);
                         }
                         else
                         {
-                            if (Mathf.Abs(4 * rb.velocity.x) < 3f)
+                            if (Mathf.Abs(Consts.JumpingFactor_4_Snow * rb.velocity.x) < Consts.MinLandingVelocityX_Snow)
                             {
-                                if (Mathf.Abs(4 * rb.velocity.x) != 0)
+                                if (Mathf.Abs(Consts.JumpingFactor_4_Snow * rb.velocity.x) != 0)
                                 {
-                                    rb.velocity = new Vector2(3f * (rb.velocity.x / Mathf.Abs(rb.velocity.x)), 0);
+                                    rb.velocity = new Vector2(Consts.MinLandingVelocityX_Snow * (rb.velocity.x / Mathf.Abs(rb.velocity.x)), 0);
                                 }
-                                else if (Mathf.Abs(4 * rb.velocity.x) == 0)
+                                else if (Mathf.Abs(Consts.JumpingFactor_4_Snow * rb.velocity.x) == 0)
                                 {
                                     rb.velocity = new Vector2(0, 0);
                                 }
@@ -585,32 +585,32 @@ public class Player : MonoBehaviour
                             }
                             else
                             {
-                                rb.velocity = new Vector2(rb.velocity.x * 10, 0);
+                                rb.velocity = new Vector2(rb.velocity.x * Consts.LandingVelocityXC_Snow, 0);
                             }
                         }
                     }
                     else if ((collision.collider.GetComponent<Tile>().tileType >= 33 && collision.collider.GetComponent<Tile>().tileType <= 35) || (collision.collider.GetComponent<Tile>().tileType >= 42 && collision.collider.GetComponent<Tile>().tileType <= 47))
                     {
-                        if (Mathf.Abs(10 * rb.velocity.x) > 8.5f)
+                        if (Mathf.Abs(Consts.JumpingFactor_4_Ice * rb.velocity.x) > Consts.MaxLandingVelocityX_Ice)
                         {
-                            rb.velocity = new Vector2(8.5f * (rb.velocity.x / Mathf.Abs(rb.velocity.x)), 0);
+                            rb.velocity = new Vector2(Consts.MaxLandingVelocityX_Ice * (rb.velocity.x / Mathf.Abs(rb.velocity.x)), 0);
                         }
                         else
                         {
-                            if (Mathf.Abs(10 * rb.velocity.x) < 4f)
+                            if (Mathf.Abs(Consts.JumpingFactor_4_Ice * rb.velocity.x) < Consts.MinLandingVelocityX_Ice)
                             {
-                                if (Mathf.Abs(10 * rb.velocity.x) != 0)
+                                if (Mathf.Abs(Consts.JumpingFactor_4_Ice * rb.velocity.x) != 0)
                                 {
-                                    rb.velocity = new Vector2(4f * (rb.velocity.x / Mathf.Abs(rb.velocity.x)), 0);
+                                    rb.velocity = new Vector2(Consts.MinLandingVelocityX_Ice * (rb.velocity.x / Mathf.Abs(rb.velocity.x)), 0);
                                 }
-                                else if (Mathf.Abs(10 * rb.velocity.x) == 0)
+                                else if (Mathf.Abs(Consts.JumpingFactor_4_Ice * rb.velocity.x) == 0)
                                 {
                                     rb.velocity = new Vector2(0, 0);
                                 }
                             }
                             else
                             {
-                                rb.velocity = new Vector2(rb.velocity.x * 30, 0);
+                                rb.velocity = new Vector2(rb.velocity.x * Consts.LandingVelocityXC_Ice, 0);
                             }
                         }
                     }
@@ -872,7 +872,7 @@ public class Player : MonoBehaviour
             return;
         }
         
-        rb.AddForce(jumpingDirection * pressTime * 55 * factor3
+        rb.AddForce(jumpingDirection * pressTime * Consts.JumpingFactor_1 * factor3
             , ForceMode2D.Impulse);
 
         AudioManager.Instance.PlayAudio_Player(Consts.UIJump);
@@ -899,7 +899,7 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "0":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
                 if (!GameManager.Instance.tipsNewbie)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSNewbie);
@@ -908,7 +908,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "1":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
                 if (!GameManager.Instance.tipsNewbie)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSNewbie);
@@ -917,7 +917,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "2":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
                 if (!GameManager.Instance.tipsNewbie)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSNewbie);
@@ -932,7 +932,7 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "3":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
                 if (!GameManager.Instance.tipsSandTile)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSandTile);
@@ -941,7 +941,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "4":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
                 if (!GameManager.Instance.tipsSandTile)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSandTile);
@@ -950,7 +950,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "5":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
                 if (!GameManager.Instance.tipsSandTile)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSSandTile);
@@ -965,7 +965,7 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "6":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
                 if (!GameManager.Instance.tipsRockTile)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSRockTile);
@@ -974,7 +974,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "7":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
                 if (!GameManager.Instance.tipsRockTile)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSRockTile);
@@ -983,7 +983,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "8":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
                 if (!GameManager.Instance.tipsRockTile)
                 {
                     GameManager.Instance.ui_Tips.SetTipsText(Consts.TIPSRockTile);
@@ -998,19 +998,19 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "9":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
 
                 break;
             case "10":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
 
                 break;
             case "11":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
 
                 break;
             case "12":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
 
                 break;
             #endregion
@@ -1020,19 +1020,19 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "13":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 break;
             case "14":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 break;
             case "15":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 break;
             case "16":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 break;
             #endregion
@@ -1042,19 +1042,19 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "17":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
 
                 break;
             case "18":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
 
                 break;
             case "19":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
 
                 break;
             case "20":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
 
                 break;
             #endregion
@@ -1064,27 +1064,27 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "21":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
 
                 break;
             case "22":
-                factor3 = 1.0f;
+                factor3 = Consts.JumpingFactor_3_Grass;
 
                 break;
             case "23":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 break;
             case "24":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 break;
             case "25":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
 
                 break;
             case "26":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Rock;
 
                 break;
             #endregion
@@ -1094,7 +1094,7 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "27":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 if (!GameManager.Instance.tipsQuicksandTile)
                 {
@@ -1104,7 +1104,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "28":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 if (!GameManager.Instance.tipsQuicksandTile)
                 {
@@ -1114,7 +1114,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "29":
-                factor3 = 0.5f;
+                factor3 = Consts.JumpingFactor_3_Sand;
 
                 if (!GameManager.Instance.tipsQuicksandTile)
                 {
@@ -1130,7 +1130,7 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "30":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 if (!GameManager.Instance.tipsSnowTile)
                 {
@@ -1140,7 +1140,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "31":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 if (!GameManager.Instance.tipsSnowTile)
                 {
@@ -1150,7 +1150,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "32":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 if (!GameManager.Instance.tipsSnowTile)
                 {
@@ -1160,7 +1160,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "33":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 if (!GameManager.Instance.tipsIceTile)
                 {
@@ -1170,7 +1170,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "34":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 if (!GameManager.Instance.tipsIceTile)
                 {
@@ -1180,7 +1180,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "35":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 if (!GameManager.Instance.tipsIceTile)
                 {
@@ -1196,51 +1196,51 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "36":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 break;
             case "37":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 break;
             case "38":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 break;
             case "39":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 break;
             case "40":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 break;
             case "41":
-                factor3 = 1f;
+                factor3 = Consts.JumpingFactor_3_Snow;
 
                 break;
             case "42":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 break;
             case "43":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 break;
             case "44":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 break;
             case "45":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 break;
             case "46":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 break;
             case "47":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Ice;
 
                 break;
             #endregion
@@ -1250,7 +1250,7 @@ public class Player : MonoBehaviour
             /// </summary>
             #region
             case "48":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
                 if (!GameManager.Instance.tipsLavaTile)
                 {
@@ -1260,7 +1260,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "49":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
                 if (!GameManager.Instance.tipsLavaTile)
                 {
@@ -1270,7 +1270,7 @@ public class Player : MonoBehaviour
 
                 break;
             case "50":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
                 if (!GameManager.Instance.tipsLavaTile)
                 {
@@ -1280,32 +1280,32 @@ public class Player : MonoBehaviour
 
                 break;
             case "51":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
 
                 break;
             case "52":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
 
                 break;
             case "53":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
 
                 break;
             case "54":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
 
                 break;
             case "55":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
 
                 break;
             case "56":
-                factor3 = 1.5f;
+                factor3 = Consts.JumpingFactor_3_Lava;
 
 
                 break;
@@ -1513,11 +1513,11 @@ public class Player : MonoBehaviour
 
             //Sequence
             Sequence seq = DOTween.Sequence();
-            Tweener move1 = textRect.DOLocalMoveY(textRect.localPosition.y + 0.3f, 0.3f);
-            Tweener move2 = textRect.DOLocalMoveY(textRect.localPosition.y + 0.6f, 0.3f);
+            Tweener move1 = textRect.DOLocalMoveY(textRect.localPosition.y + Consts.PlayerTipsDistance, Consts.Time_PlayerTips);
+            Tweener move2 = textRect.DOLocalMoveY(textRect.localPosition.y + 0.6f, Consts.Time_PlayerTips);
 
-            Tweener tween1 = text.DOColor(new Color(color.r, color.g, color.b, 0.6f), 0.3f);
-            Tweener tween2 = text.DOColor(new Color(color.r, color.g, color.b, 0f), 0.3f);
+            Tweener tween1 = text.DOColor(new Color(color.r, color.g, color.b, Consts.PlayerTipsAlpha), Consts.Time_PlayerTips);
+            Tweener tween2 = text.DOColor(new Color(color.r, color.g, color.b, 0f), Consts.Time_PlayerTips);
             seq.Append(move1);
             seq.Join(tween1);
             seq.AppendInterval(0.3f);
@@ -1536,10 +1536,10 @@ public class Player : MonoBehaviour
 
             //Sequence
             Sequence seq = DOTween.Sequence();
-            Tweener move1 = imageRect.DOLocalMoveY(imageRect.localPosition.y + 0.3f, 0.3f);
-            Tweener move2 = imageRect.DOLocalMoveY(imageRect.localPosition.y + 0.6f, 0.3f);
-            Tweener tween1 = image.DOColor(new Color(color.r, color.g, color.b, 0.6f), 0.3f);
-            Tweener tween2 = image.DOColor(new Color(color.r, color.g, color.b, 0f), 0.3f);
+            Tweener move1 = imageRect.DOLocalMoveY(imageRect.localPosition.y + Consts.PlayerTipsDistance, Consts.Time_PlayerTips);
+            Tweener move2 = imageRect.DOLocalMoveY(imageRect.localPosition.y + 0.6f, Consts.Time_PlayerTips);
+            Tweener tween1 = image.DOColor(new Color(color.r, color.g, color.b, Consts.PlayerTipsAlpha), Consts.Time_PlayerTips);
+            Tweener tween2 = image.DOColor(new Color(color.r, color.g, color.b, 0f), Consts.Time_PlayerTips);
             seq.Append(move1);
             seq.Join(tween1);
             seq.AppendInterval(0.3f);
@@ -1609,7 +1609,7 @@ public class Player : MonoBehaviour
     IEnumerator IEInvincible()
     {
         invincible = true;
-        yield return new WaitForSeconds(2);
+        yield return new WaitForSeconds(Consts.PlayerInvincibleTime);
         invincible = false;
     }
 

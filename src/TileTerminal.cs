@@ -119,18 +119,18 @@ public class TileTerminal : MonoBehaviour {
                 // of 5, it is 100 coins within 0.5, 90 within 1.0, and 50 beyond that.
                 if (Mathf.Abs(player.transform.position.x - this.transform.position.x) <= 0.5f * GetComponent<BoxCollider2D>().size.x / 5)
                 {
-                    GameManager.Instance.Coin += 100;
-                    GameManager.Instance.player.GetComponent<Player>().ShowTips(0, 100);
+                    GameManager.Instance.Coin += Consts.TileTerminalReward_Coins_1;
+                    GameManager.Instance.player.GetComponent<Player>().ShowTips(Consts.PlayerTipsNum_Coin, Consts.TileTerminalReward_Coins_1);
                 }
                 else if (Mathf.Abs(player.transform.position.x - this.transform.position.x) <= 0.5f * GetComponent<BoxCollider2D>().size.x * 2 / 5)
                 {
-                    GameManager.Instance.Coin += 90;
-                    GameManager.Instance.player.GetComponent<Player>().ShowTips(0, 90);
+                    GameManager.Instance.Coin += Consts.TileTerminalReward_Coins_2;
+                    GameManager.Instance.player.GetComponent<Player>().ShowTips(Consts.PlayerTipsNum_Coin, Consts.TileTerminalReward_Coins_2);
                 }
                 else
                 {
-                    GameManager.Instance.Coin += 50;
-                    GameManager.Instance.player.GetComponent<Player>().ShowTips(0, 50);
+                    GameManager.Instance.Coin += Consts.TileTerminalReward_Coins_3;
+                    GameManager.Instance.player.GetComponent<Player>().ShowTips(Consts.PlayerTipsNum_Coin, Consts.TileTerminalReward_Coins_3);
                 }
 
                 PlayerPrefs.SetInt(PlayerPrefs.GetString("currentLevel") + "Pass", 1);

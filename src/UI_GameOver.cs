@@ -72,12 +72,12 @@ public class UI_GameOver : MonoBehaviour {
     IEnumerator IEBackToMap()
     {
         UI_ScreenGradient.Instance.StartScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
 
         UIManager.Instance.OpenPanel(UIPanelType.Map, true);
 
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     public void OnBtnRevive()
@@ -107,13 +107,13 @@ public class UI_GameOver : MonoBehaviour {
     public IEnumerator IESelectLevel(string level)
     {
         UI_ScreenGradient.Instance.StartScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
 
         GameManager.Instance.PlayGame(level);
         UIManager.Instance.OpenPanel(UIPanelType.InGame, true);
 
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     /// <summary>

@@ -37,13 +37,13 @@ public class UI_GameOverEndless : MonoBehaviour {
     IEnumerator IEReplay()
     {
         UI_ScreenGradient.Instance.StartScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
 
         GameManager.Instance.PlayGame_Endless();
         UIManager.Instance.OpenPanel(UIPanelType.InGame, true);
 
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     public void OnBtnRevive()

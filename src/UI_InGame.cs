@@ -355,7 +355,7 @@ public class UI_InGame : MonoBehaviour
                     GameManager.Instance.ui_Tips.SetSkillText(Consts.TIPSSkill0);
                     break;
                 case 1:
-                    GameManager.Instance.LukUp(20);
+                    GameManager.Instance.LukUp(Consts.SkillTime_LukUp);
                     GameManager.Instance.ui_Tips.SetSkillText(Consts.TIPSSkill1);
                     break;
                 case 2:

@@ -40,14 +40,14 @@ public class UI_Main : MonoBehaviour
         UI_ScreenGradient.Instance.StartScreenGradient();
         // The 0.8 second wait lets the fade cover the screen before the panel switch, so the swap
         // is never seen. The same wait is used in every transition in these menus.
-        yield return new WaitForSeconds(0.8f);     
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);     
         // The panel is opened only after the screen is covered. Moving this above the wait would
         // show the switch.
         UIManager.Instance.OpenPanel((int)PANELID.MAP, true);
         UI_ScreenGradient.Instance.EndScreenGradient();
         // This trailing wait only holds the coroutine until the fade-out ends. Nothing runs after
         // it.
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     public void OnBtnPlay_Endless()
@@ -64,12 +64,12 @@ public class UI_Main : MonoBehaviour
     IEnumerator IEPlay_Endless()
     {
         UI_ScreenGradient.Instance.StartScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
         // The game starts while the screen is still covered. The gaming panel then opens over it.
         GameManager.Instance.PlayGame_Endless();
         UIManager.Instance.OpenPanel((int)PANELID.GAMING, true);
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     public void OnBtnGuide()

@@ -76,10 +76,10 @@ public class UI_Map : MonoBehaviour
     IEnumerator IEReturn()
     {    
         UI_ScreenGradient.Instance.StartScreenGradient();    
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
         UIManager.Instance.OpenPanel((int)PANELID.MAINMENU, true);
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
 }

@@ -134,7 +134,7 @@ public class UI_Pause : MonoBehaviour
         /*开始屏幕渐变*/
         UI_ScreenGradient.Instance.StartScreenGradient();
         // The reset and restart happen only while the screen is covered.
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
         /*返回并删除当前UI界面*/
         UIManager.Instance.Back();
         /*重置游戏事物至初始状态*/
@@ -147,14 +147,14 @@ public class UI_Pause : MonoBehaviour
         UIManager.Instance.OpenPanel((int)PANELID.GAMING, true);
         /*结束屏幕渐变*/
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     IEnumerator IEEndlessMode()
     {
         /*开始屏幕渐变*/
         UI_ScreenGradient.Instance.StartScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
         /*返回并删除当前UI界面*/
         UIManager.Instance.Back();
         /*重置游戏事物至初始状态*/
@@ -167,7 +167,7 @@ public class UI_Pause : MonoBehaviour
         UIManager.Instance.OpenPanel((int)PANELID.GAMING, true);
         /*结束屏幕渐变*/
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     /// <summary>
@@ -209,7 +209,7 @@ public class UI_Pause : MonoBehaviour
     {
         /*开始屏幕渐变*/
         UI_ScreenGradient.Instance.StartScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
         /*返回并删除当前UI界面*/
         UIManager.Instance.Back();
         /*销毁Tips面板*/
@@ -218,14 +218,14 @@ public class UI_Pause : MonoBehaviour
         UIManager.Instance.OpenPanel((int)PANELID.MAP, true);
         /*结束屏幕渐变*/
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     IEnumerator IEBackToMainMenu()
     {
         /*开始屏幕渐变*/
         UI_ScreenGradient.Instance.StartScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
         /*返回并删除当前UI界面*/
         UIManager.Instance.Back();
         /*销毁Tips面板*/
@@ -234,7 +234,7 @@ public class UI_Pause : MonoBehaviour
         UIManager.Instance.OpenPanel((int)PANELID.MAINMENU, true);
         /*结束屏幕渐变*/
         UI_ScreenGradient.Instance.EndScreenGradient();
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
     }
 
     public void UpdateCoin(int value)

@@ -71,9 +71,9 @@ public class UI_Revive : MonoBehaviour {
 
                 switch (GameManager.Instance.ReviveTimes)
                 {
-                    case 0: reviveCosts = 10; break;
-                    case 1: reviveCosts = 20; break;
-                    case 2: reviveCosts = 50; break;
+                    case 0: reviveCosts = Consts.ReviveCosts_1; break;
+                    case 1: reviveCosts = Consts.ReviveCosts_2; break;
+                    case 2: reviveCosts = Consts.ReviveCosts_3; break;
                     default: break;
                 }
                 // The price grows with each revive: 10, 20, then 50 coins. It stays set on the
@@ -100,9 +100,9 @@ public class UI_Revive : MonoBehaviour {
                    
                     switch (GameManager.Instance.ReviveTimes)
                     {
-                        case 0: reviveCosts = 10; break;
-                        case 1: reviveCosts = 20; break;
-                        case 2: reviveCosts = 50; break;
+                        case 0: reviveCosts = Consts.ReviveCosts_1; break;
+                        case 1: reviveCosts = Consts.ReviveCosts_2; break;
+                        case 2: reviveCosts = Consts.ReviveCosts_3; break;
                         default: break;
                     }
                     txtReviveCosts.text = reviveCosts + " 金币";

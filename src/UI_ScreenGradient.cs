@@ -44,7 +44,7 @@ public class UI_ScreenGradient : MonoSingleton<UI_ScreenGradient>
     IEnumerator IEStartScreenGradient()
     {
         isBlacking = true;
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
         isBlacking = false;
         // Resetting here lets the next fade start from 0; the image itself keeps its last colour
         // until another fade changes it.
@@ -62,7 +62,7 @@ public class UI_ScreenGradient : MonoSingleton<UI_ScreenGradient>
         // Both fades drive the same image, so running them together makes the alphas fight each
         // frame.
         isWhiting = true;
-        yield return new WaitForSeconds(0.8f);
+        yield return new WaitForSeconds(Consts.ScreenDoFadeTime);
         isWhiting = false;
         colorAlpha_White = 1f;
     }
