@@ -69,7 +69,7 @@ public class Tile : MonoBehaviour
         // The two game modes share the same type-to-sprite table and differ only in which settings
         // object (Advance or Advance1) gives speed and distance; any other mode sets no sprite and
         // leaves the old values.
-        if(GameManager.Instance.GameMode == 0)
+        if(GameManager.Instance.GameMode == GameMode.ENDLESS)
         {
             switch (tileType)
             {
@@ -416,7 +416,7 @@ public class Tile : MonoBehaviour
                     break;
             }
         }
-        else if (GameManager.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == GameMode.STORY)
         {
             switch (tileType)
             {

@@ -65,14 +65,14 @@ public class UI_InGame : MonoBehaviour
         this.ChangeSkinIcon();
         // GameMode 0 shows the score panel and GameMode 1 shows the time panel; any other value
         // changes neither.
-        if (GameManager.Instance.GameMode == 0)  //生存模式
+        if (GameManager.Instance.GameMode == GameMode.ENDLESS)  //生存模式
         {
             TimePanel.SetActive(false);
             ScorePanel.SetActive(true);
             txtScore.text = GameManager.Instance.Score.ToString();
 
         }
-        else if (GameManager.Instance.GameMode == 1) //闯关模式
+        else if (GameManager.Instance.GameMode == GameMode.STORY) //闯关模式
         {
             TimePanel.SetActive(true);
             ScorePanel.SetActive(false);
@@ -84,11 +84,11 @@ public class UI_InGame : MonoBehaviour
         // The black-hole track overrides the per-map music; maps not listed fall back to BGIngame.
         if (!GameManager.Instance.InBlackHole)
         {
-            if (GameManager.Instance.GameMode == 0)
+            if (GameManager.Instance.GameMode == GameMode.ENDLESS)
             {
                 AudioManager.Instance.PlayBGMusic(Consts.BGInGame, true);
             }
-            else if (GameManager.Instance.GameMode == 1)
+            else if (GameManager.Instance.GameMode == GameMode.STORY)
             {
                 switch (GameManager.Instance.Map)
                 {
@@ -209,7 +209,7 @@ public class UI_InGame : MonoBehaviour
     public void UpdateHP(int value)
     {
         // Endless mode shows 0 to 3 hearts; level mode uses only the middle heart, for 1 or 0.
-        if (GameManager.Instance.GameMode == 0) //生存模式
+        if (GameManager.Instance.GameMode == GameMode.ENDLESS) //生存模式
         {
             if (value == 1)
             {
@@ -236,7 +236,7 @@ public class UI_InGame : MonoBehaviour
                 hp2.gameObject.SetActive(false);
             }
         }
-        else if (GameManager.Instance.GameMode == 1) //闯关模式
+        else if (GameManager.Instance.GameMode == GameMode.STORY) //闯关模式
         {
             if(value == 1)
             {

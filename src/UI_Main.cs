@@ -28,7 +28,7 @@ public class UI_Main : MonoBehaviour
     public void OnBtnPlay()
     {      
         /*初始化闯关模式*/
-        GameManager.Instance.GameMode = 1;
+        GameManager.Instance.GameMode = GameMode.STORY;
         // GameMode must be set before the coroutine starts, because the map and later screens
         // branch on it.
         StartCoroutine(IEPlay());
@@ -53,7 +53,7 @@ public class UI_Main : MonoBehaviour
     public void OnBtnPlay_Endless()
     {
         /*初始化无尽模式*/
-        GameManager.Instance.GameMode = 0;
+        GameManager.Instance.GameMode = GameMode.ENDLESS;
         // The endless state is reset before the fade starts, so the run is clean when
         // PlayGame_Endless runs 0.8 seconds later.
         GameManager.Instance.ResetGame_Endless();

@@ -31,7 +31,7 @@ public class UI_Pause : MonoBehaviour
         txtScore.text = GameManager.Instance.Score.ToString();
 
         /*无尽模式*/
-        if (GameManager.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == GameMode.ENDLESS)
         {
             /*刷新时间界面*/
             TimePanel.SetActive(false);
@@ -39,7 +39,7 @@ public class UI_Pause : MonoBehaviour
             ScorePanel.SetActive(true);
         }
         /*闯关模式*/
-        else if (GameManager.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == GameMode.STORY)
         {
             /*刷新时间界面*/
             TimePanel.SetActive(true);
@@ -116,11 +116,11 @@ public class UI_Pause : MonoBehaviour
         /*停止背景音乐*/
         AudioManager.Instance.StopBGMusic();
 
-        if (GameManager.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == GameMode.ENDLESS)
         {
             StartCoroutine(IEEndlessMode());
         }
-        else if (GameManager.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == GameMode.STORY)
         {
             // This drops the first five characters of the saved level key, so "Level3" gives "3".
             // A stored value shorter than five characters makes Remove throw.
@@ -184,7 +184,7 @@ public class UI_Pause : MonoBehaviour
             GameManager.Instance.gameState = GameState.GAMEOVER;
         }
         /*无尽模式*/
-        if (GameManager.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == GameMode.ENDLESS)
         {
             /*重置游戏事物至初始状态*/
             GameManager.Instance.ResetGame_Endless();
@@ -194,7 +194,7 @@ public class UI_Pause : MonoBehaviour
             StartCoroutine(IEBackToMainMenu());
         }
         /*闯关模式*/
-        else if (GameManager.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == GameMode.STORY)
         {
             /*重置游戏事物至初始状态*/
             GameManager.Instance.ResetGame();
@@ -251,7 +251,7 @@ public class UI_Pause : MonoBehaviour
     {
         // Endless mode shows up to three life icons, while level mode uses only hp1. A value
         // outside those handled leaves the icons unchanged.
-        if (GameManager.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == GameMode.ENDLESS)
         {
             if (value == 1)
             {
@@ -278,7 +278,7 @@ public class UI_Pause : MonoBehaviour
                 hp2.gameObject.SetActive(false);
             }
         }
-        else if (GameManager.Instance.GameMode == 1)
+        else if (GameManager.Instance.GameMode == GameMode.STORY)
         {
             if (value == 1)
             {

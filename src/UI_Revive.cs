@@ -62,7 +62,7 @@ public class UI_Revive : MonoBehaviour {
     void OnEnable()
     {
         // Only modes 0 and 1 are handled. Any other mode leaves the texts as they were.
-        if (GameManager.Instance.GameMode == 0)
+        if (GameManager.Instance.GameMode == GameMode.ENDLESS)
         {
             if (GameManager.Instance.ReviveTimes < 3)
             {
@@ -87,7 +87,7 @@ public class UI_Revive : MonoBehaviour {
                 txtReviveCosts.text = Consts.TIPSReviveCannotRevive;
             }
         }
-        else if(GameManager.Instance.GameMode == 1)
+        else if(GameManager.Instance.GameMode == GameMode.STORY)
         {
             /*复活次数没超过且总时间没超过*/
             if (GameManager.Instance.ReviveTimes < 3)
@@ -130,8 +130,8 @@ public class UI_Revive : MonoBehaviour {
     {
         // The checks are repeated here so that pressing confirm on a screen showing no offer only
         // closes it.
-        if ((GameManager.Instance.GameMode == 1 && GameManager.Instance.ReviveTimes < 3 && GameManager.Instance.TimeLeft > 0) ||
-            (GameManager.Instance.GameMode == 0 && GameManager.Instance.ReviveTimes < 3))
+        if ((GameManager.Instance.GameMode == GameMode.STORY && GameManager.Instance.ReviveTimes < 3 && GameManager.Instance.TimeLeft > 0) ||
+            (GameManager.Instance.GameMode == GameMode.ENDLESS && GameManager.Instance.ReviveTimes < 3))
         {
             /*金币大于等于付费，复活*/
             if (reviveCosts <= PlayerPrefs.GetInt("Coin", 0))
@@ -153,11 +153,11 @@ public class UI_Revive : MonoBehaviour {
                 UIManager.Instance.Back();
                 AudioManager.Instance.PlayAudio_Item(Consts.UIPay);
                 /*进行复活*/
-                if (GameManager.Instance.GameMode == 0)
+                if (GameManager.Instance.GameMode == GameMode.ENDLESS)
                 {
                     GameManager.Instance.Revive_Endless();
                 }
-                else if (GameManager.Instance.GameMode == 1)
+                else if (GameManager.Instance.GameMode == GameMode.STORY)
                 {
                     GameManager.Instance.Revive();
                 }
