@@ -189,14 +189,14 @@ public partial class GameManager : MonoSingleton<GameManager>
         {
             // The old value is kept so the setter can tell a loss of health apart from a gain or a
             // reset.
-            int temp = hp_Endless;
+            int previousHp = hp_Endless;
             hp_Endless = value;
             ui_InGame.UpdateHP(value);
             ui_Pause.UpdateHP(value);
             // Die is set only when health drops and at least one point is still left. 3 -> 2 sets
             // Die, 2 -> 3 does not, and 1 -> 0 does not, so the last point lost is left to other
             // handling.
-            if (value > 0 && hp_Endless < temp)
+            if (value > 0 && hp_Endless < previousHp)
             {
                 Die = true;
             }
@@ -370,9 +370,9 @@ public partial class GameManager : MonoSingleton<GameManager>
         // The top-right corner of the viewport is projected at the camera's distance from z = 0,
         // which gives the half-width of the visible area there. The borders are placed mirrored
         // around world x = 0.
-        Vector3 vector = Camera.main.ViewportToWorldPoint(new Vector3(1, 1, Mathf.Abs(-Camera.main.transform.position.z)));
-        LeftBorder = -vector.x;
-        RightBorder = vector.x;
+        Vector3 topRight = Camera.main.ViewportToWorldPoint(new Vector3(1, 1, Mathf.Abs(-Camera.main.transform.position.z)));
+        LeftBorder = -topRight.x;
+        RightBorder = topRight.x;
         // Frame-dependent logic in Update runs at up to 60 frames per second.
         Application.targetFrameRate = 60;
     }
@@ -382,8 +382,7 @@ public partial class GameManager : MonoSingleton<GameManager>
         // true. Any stored value other than 1 turns music off.
         if (PlayerPrefs.HasKey("IsMusicOn"))
         {
-            var temp = PlayerPrefs.GetInt("IsMusicOn", 1);
-            if (temp == 1)
+            if (PlayerPrefs.GetInt("IsMusicOn", 1) == 1)
             {
                 IsMusicOn = true;
             }
@@ -400,8 +399,7 @@ public partial class GameManager : MonoSingleton<GameManager>
         // except 1 means off.
         if (PlayerPrefs.HasKey("IsSoundEffectsOn"))
         {
-            var temp = PlayerPrefs.GetInt("IsSoundEffectsOn", 1);
-            if (temp == 1)
+            if (PlayerPrefs.GetInt("IsSoundEffectsOn", 1) == 1)
             {
                 IsSoundEffectsOn = true;
             }
